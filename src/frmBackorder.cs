@@ -1130,16 +1130,16 @@ namespace DorroNia
             // in the designer. Reordering that collection changes which case runs.
             switch (e.Column.ColumnHandle)
             {
-                case 4:
+                case 7: // colQuantity
                     double Total = Convert.ToDouble(gVLineItems.GetRowCellValue(row, "UnitPrice")) * Convert.ToDouble(gVLineItems.GetRowCellValue(row, "RequiredQty"));
                     gVLineItems.SetRowCellValue(row, "Total", Total);
                     gVLineItems.SetRowCellValue(row, "OutstandingQty", Convert.ToDouble(gVLineItems.GetRowCellValue(row, "RequiredQty")));
                     CalculateLineTotals();
                     break;
-                case 5:
+                case 8: // colUnitPrice
                     CalculateLineTotals();
                     break;
-                case 7:
+                case 10: // colDiscount
                     // Discounts above the user's maximum percentage are clamped to that maximum
                     // before the line is recalculated.
                     if (Convert.ToDouble(gVLineItems.GetRowCellValue(row, "Discount")) > iInvoiceMax)
