@@ -71,6 +71,10 @@ namespace DorroNia
         public frmBackorder()
         {
             InitializeComponent();
+            // Mono drops a DataMember set while its parent source is still initialising, and its
+            // AddNew does not move to the new item, so the line source's member is set again here and
+            // each AddNew below moves Position to the new line.
+            bsInventoryBackOrderLine.DataMember = "InventoryBackOrderLines";
             // The scan control disables its text box when a scanned line is ready.
             // txtScanLine_EnabledChanged reacts to that, adds the line and enables the box again.
             ISL.txtScanLine.EnabledChanged += new EventHandler(txtScanLine_EnabledChanged);
@@ -208,6 +212,9 @@ namespace DorroNia
                     CustomerLoaded = true;
                 }
 
+                // Mono raises no CurrentChanged for the added header, so its bindings and the line list
+                // are refreshed here, as they are after a customer is picked.
+                bsInventoryBackOrder.ResetBindings(false);
                 UserRights();
                 SetUpGrid();
                 SetStatus();
@@ -311,6 +318,7 @@ namespace DorroNia
                     BOH.IsWholesale = ThisCust.IsWholesale.Value;
                     BOH.ChargeVAT = ThisCust.Vatable.Value;
                     IsWholesale = ThisCust.IsWholesale.Value;
+                    bsInventoryBackOrder.ResetBindings(false);
                     LoadScanLine();
                 }
                 else
@@ -592,7 +600,7 @@ namespace DorroNia
             if (Line.NotTally == true && Line.IsAlias == false)
             {
                 BOLine = new InventoryBackOrderLine();
-                bsInventoryBackOrderLine.AddNew();
+                bsInventoryBackOrderLine.Position = bsInventoryBackOrderLine.IndexOf(bsInventoryBackOrderLine.AddNew());
                 BOLine = (InventoryBackOrderLine)bsInventoryBackOrderLine.Current;
                 BOLine.BONumber = BONumber;
                 BOLine.PartNumber = Line.ItemCode;
@@ -661,7 +669,7 @@ namespace DorroNia
                     {
 
                         BOLine = new InventoryBackOrderLine();
-                        bsInventoryBackOrderLine.AddNew();
+                        bsInventoryBackOrderLine.Position = bsInventoryBackOrderLine.IndexOf(bsInventoryBackOrderLine.AddNew());
                         BOLine = (InventoryBackOrderLine)bsInventoryBackOrderLine.Current;
                         BOLine.BONumber = BONumber;
                         BOLine.PartNumber = Line.ItemCode;
@@ -752,7 +760,7 @@ namespace DorroNia
                     {
 
                         BOLine = new InventoryBackOrderLine();
-                        bsInventoryBackOrderLine.AddNew();
+                        bsInventoryBackOrderLine.Position = bsInventoryBackOrderLine.IndexOf(bsInventoryBackOrderLine.AddNew());
                         BOLine = (InventoryBackOrderLine)bsInventoryBackOrderLine.Current;
                         BOLine.BONumber = BONumber;
                         BOLine.PartNumber = Line.ItemCode;

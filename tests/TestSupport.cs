@@ -1,0 +1,134 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using MelvinixDataLib;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace DorroNia.Tests
+{
+    /// <summary>
+    /// Each test class starts on a fresh database file made from the schema, signed in as the
+    /// App.config user (as the program's start does), with a few suppliers, customers and items.
+    /// Message boxes are answered Yes/OK and recorded.
+    /// </summary>
+    public abstract class TestBase : IDisposable
+    {
+        protected readonly List<string> Messages = new List<string>();
+
+        protected TestBase()
+        {
+            string Folder = Path.Combine(Path.GetTempPath(), "dorronia-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Folder);
+            AppDomain.CurrentDomain.SetData("DataDirectory", Folder);
+            Program.SignIn(System.Configuration.ConfigurationManager.AppSettings["UserName"]);
+            XtraMessageBox.Answer = (Text, Caption) => { Messages.Add(Text); return Text.EndsWith("?") ? DialogResult.Yes : DialogResult.OK; };
+            using (MelvinixDataContext FDC = new MelvinixDataContext())
+            {
+                FDC.Suppliers.InsertAllOnSubmit(new[]
+                {
+                    new Supplier { SupplierNumber = "SUP1", Name = "Acme Supplies", Address1 = "1 Main Rd", Vatable = true, Currency = "ZAR" },
+                    new Supplier { SupplierNumber = "SUP2", Name = "Bolt Traders", Address1 = "2 Side St", Vatable = false, Currency = "ZAR" },
+                });
+                FDC.Customers.InsertAllOnSubmit(new[]
+                {
+                    new Customer { CustomerNumber = "C001", Title = "Mr", Initial = "J", CustomerName = "Smith", Address1 = "3 High St", Cell = "082 555 1234", Email = "smith@example.com", IsWholesale = false, Vatable = true },
+                    new Customer { CustomerNumber = "C002", Title = "Ms", Initial = "A", CustomerName = "Trade", Cell = "083 111 2222", IsWholesale = true, Vatable = true },
+                    new Customer { CustomerNumber = "C003", Title = "Dr", Initial = "K", CustomerName = "Export", Cell = "084 000 1111", IsWholesale = true, Vatable = false },
+                });
+                FDC.Inventories.InsertAllOnSubmit(new[]
+                {
+                    new Inventory { ItemCode = "ITEM1", Description = "Kettle", SupplierNumber = "SUP1", Warehouse = "001", ItemType = "STOCK", TaxType = "S", RetailPrice = 115, WholesalePrice = 100, LastReceivedCost = 80 },
+                    new Inventory { ItemCode = "ITEM2", Description = "Toaster", SupplierNumber = "0", Warehouse = "001", ItemType = "STOCK", TaxType = "S", RetailPrice = 230, WholesalePrice = 200, LastReceivedCost = 150 },
+                    new Inventory { ItemCode = "ITEM3", Description = "Shirt", SupplierNumber = "SUP2", Warehouse = "001", ItemType = "STOCK", TaxType = "Z", RetailPrice = 50, WholesalePrice = 40, LastReceivedCost = 25 },
+                });
+                FDC.InventoryAliases.InsertAllOnSubmit(new[]
+                {
+                    new InventoryAlias { ItemCode = "ITEM3", Alias = "ITEM3-R", Colour = "Red", Size = "M" },
+                    new InventoryAlias { ItemCode = "ITEM3", Alias = "ITEM3-B", Colour = "Blue", Size = "L" },
+                });
+                FDC.SubmitChanges();
+            }
+        }
+
+        public virtual void Dispose()
+        {
+            XtraMessageBox.Answer = null;
+            foreach (Form F in Application.OpenForms.Cast<Form>().ToList()) F.Dispose();
+        }
+
+        /// <summary>Stores a backorder with its lines, as a saved one.</summary>
+        protected static InventoryBackOrder AddBO(string Number, DateTime BODate, string Customer = "C001", bool Closed = false, bool Cancelled = false,
+            bool Completed = false, string User = "ADMIN", params InventoryBackOrderLine[] Lines)
+        {
+            using (MelvinixDataContext FDC = new MelvinixDataContext())
+            {
+                InventoryBackOrder BO = new InventoryBackOrder
+                {
+                    BONumber = Number, OrderNumber = "None", BODate = BODate, RequiredDate = BODate.AddDays(14), ClosedDate = BODate,
+                    CustomerNumber = Customer, CustomerName = "Mr J Smith", OrderUser = User, Completed = Completed, Closed = Closed,
+                    Cancelled = Cancelled, CancelledBy = "", Inclusive = 0, SubTotal = 0, Discount = 0, Exclusive = 0, VAT = 0,
+                    IsWholesale = false, ChargeVAT = true, BranchCode = "NA", Saved = true, Notes = ""
+                };
+                foreach (InventoryBackOrderLine L in Lines) { L.BONumber = Number; BO.InventoryBackOrderLines.Add(L); }
+                FDC.InventoryBackOrders.InsertOnSubmit(BO);
+                FDC.SubmitChanges();
+                return BO;
+            }
+        }
+
+        protected static InventoryBackOrderLine Line(string Item, double Qty, string Supplier = "SUP1", bool Ordered = false, bool GRVed = false,
+            bool Invoiced = false, bool Placed = false, string Alias = "NA")
+        {
+            return new InventoryBackOrderLine
+            {
+                PartNumber = Item, Description = Item, RequiredQty = Qty, UnitPrice = 10, Total = 10 * Qty, Discount = 0, DiscountedTotal = 10 * Qty,
+                PONumber = "NA", GRVNumber = "NA", InvoiceNumber = "NA", ReceivedQty = 0, InvoiceQty = 0, OutstandingQty = (int)Qty,
+                SupplierID = Supplier, Ordered = Ordered, GRVed = GRVed, Invoiced = Invoiced, OrderPlaced = Placed,
+                IsAlias = Alias != "NA", AliasItemcode = Alias, Colour = "NA", Size = "NA"
+            };
+        }
+
+        /// <summary>Processes window messages until the condition holds (or fails after ten seconds).</summary>
+        protected static void Pump(Func<bool> Until)
+        {
+            Stopwatch SW = Stopwatch.StartNew();
+            while (!Until() && SW.ElapsedMilliseconds < 10000) { Application.DoEvents(); Thread.Sleep(5); }
+            Assert.True(Until(), "timed out");
+        }
+
+        /// <summary>Runs Act on the dialog of type T as soon as it is shown (modal dialogs block the caller).</summary>
+        protected static void OnDialog<T>(Action<T> Act) where T : Form
+        {
+            System.Windows.Forms.Timer Timer = new System.Windows.Forms.Timer { Interval = 20 };
+            Timer.Tick += (s, e) =>
+            {
+                T Dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                if (Dialog == null) return;
+                Timer.Stop();
+                Timer.Dispose();
+                Act(Dialog);
+            };
+            Timer.Start();
+        }
+
+        /// <summary>A private field of a screen (its controls are private in the designer files).</summary>
+        protected static T Get<T>(object Owner, string Field)
+        {
+            return (T)Owner.GetType().GetField(Field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Owner);
+        }
+
+        protected static void Click(object Owner, string Button)
+        {
+            Get<Button>(Owner, Button).PerformClick();
+            Application.DoEvents();
+        }
+    }
+}
