@@ -71,10 +71,6 @@ namespace DorroNia
         public frmBackorder()
         {
             InitializeComponent();
-            // Mono drops a DataMember set while its parent source is still initialising, and its
-            // AddNew does not move to the new item, so the line source's member is set again here and
-            // each AddNew below moves Position to the new line.
-            bsInventoryBackOrderLine.DataMember = "InventoryBackOrderLines";
             // The scan control disables its text box when a scanned line is ready.
             // txtScanLine_EnabledChanged reacts to that, adds the line and enables the box again.
             ISL.txtScanLine.EnabledChanged += new EventHandler(txtScanLine_EnabledChanged);
@@ -212,8 +208,11 @@ namespace DorroNia
                     CustomerLoaded = true;
                 }
 
-                // Mono raises no CurrentChanged for the added header, so its bindings and the line list
-                // are refreshed here, as they are after a customer is picked.
+                // Mono drops the line source's DataMember while the designer initialises it, so the
+                // lines are bound to the new header's line set here. It also raises no CurrentChanged
+                // for the added header, nor moves to a line added below, so the header's bindings are
+                // refreshed here and after a customer is picked, and each AddNew sets Position.
+                bsInventoryBackOrderLine.DataSource = BOH.InventoryBackOrderLines;
                 bsInventoryBackOrder.ResetBindings(false);
                 UserRights();
                 SetUpGrid();

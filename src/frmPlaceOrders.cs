@@ -91,12 +91,11 @@ namespace DorroNia
                         SupplierName = Suppliers.Where(S => S.SupplierNumber == x.SupplierID).Select(S => S.Name).FirstOrDefault() ?? ""
                     }).ToList();
             }
-            gcLines.DataSource = Lines;
+            gcLines.DataSource = new BindingSource { DataSource = Lines };
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            Validate();
             using (MelvinixDataContext FDC = new MelvinixDataContext())
             {
                 List<InventoryBackOrderLine> BOLines = FDC.InventoryBackOrderLines.Where(x => x.BONumber == BackOrderNumber).ToList();

@@ -68,6 +68,11 @@ namespace MelvinixCore
                 Column("Quantity", "Qty to Invoice", 2),
                 Column("UnitPrice", "Unit Price", 3),
                 Column("Total", "Total", 4) });
+            foreach (GridColumn col in new[] { gvLines.Columns["UnitPrice"], gvLines.Columns["Total"] })
+            {
+                col.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
+                col.DisplayFormat.FormatString = "N2";
+            }
 
             lblCustomer = new LabelControl { Name = "lblCustomer", Dock = DockStyle.Top };
             txtNotes = new MemoEdit { Name = "txtNotes", Dock = DockStyle.Bottom, Height = 50 };
@@ -133,7 +138,7 @@ namespace MelvinixCore
                     });
                 }
             }
-            gcLines.DataSource = Items;
+            gcLines.DataSource = new BindingSource { DataSource = Items };
             lblTotals.Text = string.Format("Exclusive {0:N2}   VAT {1:N2}   Inclusive {2:N2}",
                 Items.Sum(x => x.Exclusive), Items.Sum(x => x.VAT), Items.Sum(x => x.Exclusive + x.VAT));
         }

@@ -171,7 +171,7 @@ namespace DevExpress.XtraEditors
         public void SetEditValue(object value) => EditValue = value;
     }
 
-    /// <summary>A check box; with CheckStyles.UserDefined it also shows PictureChecked/PictureUnchecked.</summary>
+    /// <summary>A check box; with CheckStyles.UserDefined it shows PictureChecked/PictureUnchecked instead of the box.</summary>
     public class CheckEdit : BaseEdit
     {
         private readonly CheckBox box = new CheckBox();
@@ -209,9 +209,14 @@ namespace DevExpress.XtraEditors
             box.AutoCheck = !p.ReadOnly;
             if (p.CheckStyle == CheckStyles.UserDefined)
             {
-                // The picture shows next to the box, then the caption.
+                // Drawn as a flat button without the check box: picture, then caption.
+                box.Appearance = Appearance.Button;
+                box.FlatStyle = FlatStyle.Flat;
+                box.FlatAppearance.BorderSize = 0;
+                box.FlatAppearance.CheckedBackColor = BackColor;
                 box.ImageAlign = ContentAlignment.MiddleLeft;
                 box.TextImageRelation = TextImageRelation.ImageBeforeText;
+                box.TextAlign = ContentAlignment.MiddleLeft;
             }
             Display();
         }

@@ -448,6 +448,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 if (layoutDirty) BuildColumns();
                 BuildRows();
                 RefreshLookups();
+                foreach (DataGridViewColumn col in dgv.Columns) col.ReadOnly = !CanEdit((GridColumn)col.Tag);
                 dgv.Rows.Clear();
                 if (display.Count > 0 && dgv.Columns.Count > 0)
                 {
@@ -598,7 +599,6 @@ namespace DevExpress.XtraGrid.Views.Grid
                 col.Tag = gc;
                 col.HeaderText = gc.DisplayCaption;
                 col.SortMode = DataGridViewColumnSortMode.NotSortable;
-                col.ReadOnly = prop == null || prop.IsReadOnly;
                 if (OptionsView.ColumnAutoWidth) { col.AutoSizeMode = DataGridViewAutoSizeColumnMode.Fill; col.FillWeight = Math.Max(1, gc.Width); }
                 else col.Width = Math.Max(5, gc.Width);
                 if (!string.IsNullOrEmpty(gc.ToolTip)) col.ToolTipText = gc.ToolTip;
@@ -694,18 +694,25 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         #region Grid events
 
-        private bool CanEdit(int rowIndex, int colIndex)
+        private bool CanEdit(int rowIndex, int colIndex) =>
+            rowIndex >= 0 && rowIndex < display.Count && display[rowIndex] >= 0 && colIndex >= 0 && CanEdit((GridColumn)dgv.Columns[colIndex].Tag);
+
+        private bool CanEdit(GridColumn gc)
         {
-            if (rowIndex < 0 || rowIndex >= display.Count || display[rowIndex] < 0 || colIndex < 0) return false;
-            var gc = (GridColumn)dgv.Columns[colIndex].Tag;
-            return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && gc.OptionsColumn.AllowEdit && !gc.OptionsColumn.ReadOnly;
+            var prop = ItemProperties[gc.FieldName];
+            return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && gc.OptionsColumn.AllowEdit && !gc.OptionsColumn.ReadOnly && prop != null && !prop.IsReadOnly;
         }
 
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
             if (e.RowIndex < 0 || e.RowIndex >= display.Count || e.ColumnIndex < 0) return;
             var gc = (GridColumn)dgv.Columns[e.ColumnIndex].Tag;
-            if (dgv.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn && display[e.RowIndex] >= 0 && gc.DisplayFormat.FormatType != FormatType.None)
+            if (dgv.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn cc && cc.DataSource is List<LookupPair> pairs && display[e.RowIndex] >= 0)
+            {
+                e.Value = pairs.FirstOrDefault(p => Equals(p.Value, e.Value))?.Text ?? e.Value;
+                e.FormattingApplied = true;
+            }
+            else if (dgv.Columns[e.ColumnIndex] is DataGridViewTextBoxColumn && display[e.RowIndex] >= 0 && gc.DisplayFormat.FormatType != FormatType.None)
             {
                 e.Value = gc.DisplayFormat.Format(e.Value);
                 e.FormattingApplied = true;
