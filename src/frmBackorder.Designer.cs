@@ -862,7 +862,7 @@ namespace DorroNia
             // 
             // colDelete
             // 
-            this.colDelete.ColumnEdit = this.repositoryItemButtonEdit1;
+            this.colDelete.ColumnEdit = this.bbtnDelete;
             this.colDelete.FieldName = "colDelete";
             this.colDelete.Name = "colDelete";
             this.colDelete.OptionsColumn.AllowSize = false;

@@ -125,6 +125,13 @@ namespace DorroNia.Tests
             return (T)Owner.GetType().GetField(Field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(Owner);
         }
 
+        /// <summary>The files in an outbox folder that App.config names.</summary>
+        protected static string[] Outbox(string Setting)
+        {
+            string Folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, System.Configuration.ConfigurationManager.AppSettings[Setting] ?? Setting);
+            return Directory.Exists(Folder) ? Directory.GetFiles(Folder) : new string[0];
+        }
+
         protected static void Click(object Owner, string Button)
         {
             Get<Button>(Owner, Button).PerformClick();

@@ -1,0 +1,162 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using MelvinixCore;
+using MelvinixCore.UserControls;
+using MelvinixDataLib;
+using Xunit;
+
+namespace DorroNia.Tests
+{
+    /// <summary>A new backorder, opened from the main window's button or for a given customer.</summary>
+    public class NewBackorderTests : TestBase
+    {
+        private frmBackorder BO;
+
+        private void OpenNew()
+        {
+            frmMain Main = new frmMain();
+            Main.Show();
+            Main.btnNewBackorder.PerformClick();
+            Application.DoEvents();
+            BO = Application.OpenForms.OfType<frmBackorder>().Single();
+        }
+
+        private void OpenFor(string Customer)
+        {
+            BO = new frmBackorder { IsNewBO = true, IsFromCust = true, CustomerNumber = Customer };
+            BO.Show();
+            Application.DoEvents();
+        }
+
+        private void Scan(string Code)
+        {
+            ctrlItemScanLine ISL = Get<ctrlItemScanLine>(BO, "ISL");
+            ISL.txtScanLine.Text = Code;
+            ISL.ScanItem();
+            Application.DoEvents();
+        }
+
+        private GridView Lines => Get<GridView>(BO, "gVLineItems");
+
+        private InventoryBackOrderLine[] Rows => Get<BindingSource>(BO, "bsInventoryBackOrderLine").List.Cast<InventoryBackOrderLine>().ToArray();
+
+        /// <summary>The grid's row handle of a line (the grid shows the lines sorted by supplier).</summary>
+        private int RowOf(string Code) => Enumerable.Range(0, Rows.Length).Single(h => Lines.GetRow(h) is InventoryBackOrderLine L && (L.IsAlias ? L.AliasItemcode : L.PartNumber) == Code);
+
+        private InventoryBackOrder Header => (InventoryBackOrder)Get<BindingSource>(BO, "bsInventoryBackOrder").Current;
+
+        // The header keeps the grand total unrounded.
+        private (double, double, double, double) Totals => (Header.SubTotal.Value, Header.Discount.Value, Header.VAT.Value, Math.Round(Header.Inclusive.Value, 2));
+
+        [Fact]
+        public void NewBackorderTakesACustomerScannedLinesEditsAndSaves()
+        {
+            OpenNew();
+            Assert.Equal("OPEN", Get<LabelControl>(BO, "lblOpen").Text);
+            OnDialog<frmMaintain>(d =>
+            {
+                d.gvCustomers.FocusedRowHandle = Enumerable.Range(0, 3).Single(i => ((Customer)d.gvCustomers.GetRow(i)).CustomerNumber == "C001");
+                d.btnOK.PerformClick();
+            });
+            Click(BO, "btnSearchCust");
+            Assert.Equal("Mr J Smith", Get<TextEdit>(BO, "textEdit6").Text);
+
+            Scan("ITEM1");
+            Scan("ITEM1");
+            OnDialog<frmSelectSupplier>(d => { d.gvSuppliers.FocusedRowHandle = 1; d.btnOK.PerformClick(); });
+            Scan("ITEM2");
+            OnDialog<frmSelectAliases>(d => { d.clbAliases.SetItemChecked(0, true); d.clbAliases.SetItemChecked(1, true); d.btnOK.PerformClick(); });
+            Scan("ITEM3");
+            Scan("NOPE");
+            Assert.Contains("Item not found", Messages);
+
+            Assert.Equal(new[] { "ITEM1/SUP1/2/230", "ITEM2/SUP2/1/230", "ITEM3/SUP2/1/50", "ITEM3/SUP2/1/50" },
+                Rows.Select(x => x.PartNumber + "/" + x.SupplierID + "/" + x.RequiredQty + "/" + x.Total));
+            Assert.Equal(new[] { "ITEM3-B", "ITEM3-R" }, Rows.Where(x => x.IsAlias).Select(x => x.AliasItemcode));
+            // Retail prices include VAT: 230 and 230 at 15% are 200 each before tax, the shirts are zero rated.
+            Assert.Equal((500d, 0d, 60d, 560d), Totals);
+
+            // A quantity edit reprices the line and its outstanding quantity; a discount above the
+            // user's maximum (10%) is cut to it; the line total after discount keeps its VAT.
+            int Kettle = RowOf("ITEM1");
+            InventoryBackOrderLine K = (InventoryBackOrderLine)Lines.GetRow(Kettle);
+            Lines.FocusedRowHandle = Kettle;
+            Lines.SetRowCellValue(Kettle, "RequiredQty", 3d);
+            Assert.Equal((345d, 3), (K.Total.Value, K.OutstandingQty.Value));
+            Lines.SetRowCellValue(Kettle, "Discount", 50d);
+            Assert.Equal((10d, 310.5), (K.Discount.Value, K.DiscountedTotal.Value));
+            Lines.SetRowCellValue(Kettle, "UnitPrice", 230d);
+            Assert.Equal(621, K.DiscountedTotal.Value, 6);
+            Assert.Equal((900d, 60d, 111d, 951d), Totals);
+
+            Lines.PressButton(RowOf("ITEM2"), Get<GridColumn>(BO, "colDelete"));
+            Assert.Equal(new[] { "ITEM1", "ITEM3", "ITEM3" }, Rows.Select(x => x.PartNumber));
+            Assert.Equal((700d, 60d, 81d, 721d), Totals);
+
+            int Sent = Outbox("SmsOutbox").Length;
+            Click(BO, "btnSave");
+
+            Assert.Contains("Backorder Saved", Messages);
+            Assert.Equal("SAVED", Get<LabelControl>(BO, "lblOpen").Text);
+            using (MelvinixDataContext FDC = new MelvinixDataContext())
+            {
+                InventoryBackOrder Saved = FDC.InventoryBackOrders.Single();
+                Assert.Equal(("BO1000", "C001", true, 721d), (Saved.BONumber, Saved.CustomerNumber, Saved.Saved.Value, Math.Round(Saved.Inclusive.Value, 2)));
+                Assert.Equal(3, FDC.InventoryBackOrderLines.Count(x => x.BONumber == "BO1000"));
+                Assert.True(FDC.PoolNumbers.Single(x => x.Number == "BO1000").Used);
+            }
+            string[] Sms = Outbox("SmsOutbox");
+            Assert.Equal(Sent + 1, Sms.Length);
+            string Text = File.ReadAllText(Sms.OrderBy(File.GetLastWriteTimeUtc).Last());
+            Assert.Contains("27825551234", Text);
+            Assert.Contains("BO1000", Text);
+            Assert.Contains("Item: 1: Kettle", Text);
+        }
+
+        [Fact]
+        public void NewBackorderForAGivenCustomerOpensOnItsScanLineWithItsPricing()
+        {
+            OpenFor("C002");
+            Assert.Equal("WHOLESALE", Get<LabelControl>(BO, "lblRetail").Text);
+            Assert.Contains(Get<ctrlItemScanLine>(BO, "ISL"), Get<PanelControl>(BO, "pnlScanLine").Controls.Cast<Control>());
+            Scan("ITEM1");
+            // Wholesale prices exclude VAT, which is added on top for a VAT customer.
+            Assert.Equal((100d, 0d, 15d, 115d), Totals);
+        }
+
+        [Fact]
+        public void CustomersNotChargedVatPayNone()
+        {
+            OpenFor("C003");
+            Scan("ITEM1");
+            Assert.Equal((100d, 0d, 0d, 100d), Totals);
+
+            using (MelvinixDataContext FDC = new MelvinixDataContext())
+            {
+                FDC.Customers.Single(x => x.CustomerNumber == "C003").IsWholesale = false;
+                FDC.SubmitChanges();
+            }
+            OpenFor("C003");
+            Scan("ITEM1");
+            // The retail price has its VAT taken out for such a customer.
+            Assert.Equal((100d, 0d, 0d, 100d), Totals);
+        }
+
+        [Fact]
+        public void ClosingANewBackorderUnsavedHandsItsNumberBack()
+        {
+            OpenNew();
+            Click(BO, "btnClose");
+
+            Assert.True(BO.IsDisposed);
+            Assert.Equal("BO1000", NumberPool.GetNextItemNumber(NumberPool.NumberType.BackOrder, null).Split(',')[0]);
+            using (MelvinixDataContext FDC = new MelvinixDataContext())
+                Assert.Empty(FDC.InventoryBackOrders);
+        }
+    }
+}
