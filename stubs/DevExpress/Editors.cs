@@ -180,7 +180,7 @@ namespace DevExpress.XtraEditors
         {
             box.Dock = DockStyle.Fill;
             Controls.Add(box);
-            box.CheckedChanged += (s, e) => UserChanged(box.Checked);
+            box.CheckedChanged += (s, e) => { UserChanged(box.Checked); ShowPicture(); };
             EditValue = false;
             Size = new Size(75, 19);
         }
@@ -199,7 +199,12 @@ namespace DevExpress.XtraEditors
         internal override void ShowValue()
         {
             box.Checked = Checked;
-            if (Properties.CheckStyle == CheckStyles.UserDefined) box.Image = Checked ? Properties.PictureChecked : Properties.PictureUnchecked;
+            ShowPicture();
+        }
+
+        private void ShowPicture()
+        {
+            if (Properties.CheckStyle == CheckStyles.UserDefined) box.Image = box.Checked ? Properties.PictureChecked : Properties.PictureUnchecked;
         }
 
         internal override void PropertiesChanged()

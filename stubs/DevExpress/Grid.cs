@@ -505,47 +505,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (bs != null) bs.PositionChanged -= OnPositionChanged;
             attached = dataSource;
             bs = dataSource as BindingSource;
-            if (bs?.DataSource is BindingSource p && !string.IsNullOrEmpty(bs.DataMember))
-            {
-                parent = p;
-                member = bs.DataMember;
-                var type = p.GetItemProperties(null)[member]?.PropertyType;
-                memberItemType = type?.GetInterfaces().Concat(new[] { type })
-                    .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IList<>))?.GetGenericArguments()[0];
-                parent.PositionChanged += OnParentChanged;
-                parent.ListChanged += OnParentChanged;
-                FollowParent();
-            }
             list = dataSource == null ? null : DataHelper.GetList(dataSource);
             if (list is IBindingList ibl) ibl.ListChanged += OnListChanged;
             if (bs != null) bs.PositionChanged += OnPositionChanged;
             layoutDirty = true;
-        }
-
-        // Mono's BindingSource mishandles a DataMember child list: it stays on the old list when the
-        // parent's AddNew makes a new current item, and throws when the parent's DataSource is set
-        // while the parent is empty. So the grid's BindingSource is pointed at the parent's current
-        // item's list here instead, until the program gives it a DataSource of its own.
-        private BindingSource parent;
-        private string member;
-        private Type memberItemType;
-        private object followed;
-
-        private void OnParentChanged(object sender, EventArgs e) => FollowParent();
-
-        private void FollowParent()
-        {
-            if (!ReferenceEquals(bs.DataSource, parent) && !ReferenceEquals(bs.DataSource, followed))
-            {
-                parent.PositionChanged -= OnParentChanged;
-                parent.ListChanged -= OnParentChanged;
-                return;
-            }
-            var current = parent.Position >= 0 && parent.Position < parent.Count ? parent[parent.Position] : null;
-            var source = DataHelper.GetValue(current, member) ?? (object)memberItemType;
-            if (ReferenceEquals(source, followed)) return;
-            followed = source;
-            bs.DataSource = source;
         }
 
         private void OnListChanged(object sender, ListChangedEventArgs e)
@@ -555,12 +518,6 @@ namespace DevExpress.XtraGrid.Views.Grid
             else
             {
                 if (e.ListChangedType == ListChangedType.Reset) layoutDirty = true;
-                // As BindingSource.AddNew does under .NET (Mono's does not), the added item becomes current.
-                if (e.ListChangedType == ListChangedType.ItemAdded && bs != null && e.NewIndex >= 0 && e.NewIndex < bs.Count && bs.Position != e.NewIndex)
-                {
-                    filling = true;
-                    try { bs.Position = e.NewIndex; } finally { filling = false; }
-                }
                 Rebuild();
             }
         }
