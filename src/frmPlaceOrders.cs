@@ -45,13 +45,9 @@ namespace DorroNia
             gvLines = new GridView { Name = "gvLines" };
             gcLines = new GridControl { Name = "gcLines", Dock = DockStyle.Fill, MainView = gvLines };
             gvLines.GridControl = gcLines;
-            gvLines.Columns.AddRange(new GridColumn[] {
-                Column("PartNumber", "Itemcode", 0, false),
-                Column("Description", "Description", 1, false),
-                Column("RequiredQty", "Qty", 2, false),
-                Column("SupplierID", "Supplier", 3, false),
-                Column("SupplierName", "Supplier Name", 4, false),
-                Column("Placed", "Order Placed", 5, true) });
+            gvLines.Columns.AddRange(MelvinixCore.frmRecordView.Columns("PartNumber=Itemcode", "Description", "RequiredQty=Qty", "SupplierID=Supplier",
+                "SupplierName=Supplier Name", "Placed=Order Placed"));
+            foreach (GridColumn col in gvLines.Columns) col.OptionsColumn.AllowEdit = col.FieldName == "Placed";
 
             LabelControl lblInfo = new LabelControl { Name = "lblInfo", Dock = DockStyle.Top, Text = "Tick the lines that are placed with their suppliers." };
             btnOK = new SimpleButton { Name = "btnOK", Text = "OK", Dock = DockStyle.Right };
@@ -66,13 +62,6 @@ namespace DorroNia
             Controls.Add(lblInfo);
             Controls.Add(pnlButtons);
             Load += frmPlaceOrders_Load;
-        }
-
-        private static GridColumn Column(string field, string caption, int index, bool edit)
-        {
-            GridColumn col = new GridColumn { Name = "col" + field, FieldName = field, Caption = caption, Visible = true, VisibleIndex = index };
-            col.OptionsColumn.AllowEdit = edit;
-            return col;
         }
 
         private void frmPlaceOrders_Load(object sender, EventArgs e)

@@ -75,13 +75,20 @@ namespace DorroNia.Tests
         }
 
         [Fact]
-        public void LoadsItemsGroupedBySupplierForAllDatesOrTheRange()
+        public void LoadsItemsGroupedBySupplierForAllDatesOrTheRangeAndOpensTheirRecords()
         {
             Assert.Equal(new Dictionary<string, string> { { "Acme Supplies", "B1/ITEM1 B2/ITEM1" }, { "Bolt Traders", "B1/ITEM3-R" } }, Groups());
 
             Get<CheckEdit>(Screen, "chkByDate").Checked = true;
             Load();
             Assert.Equal(new Dictionary<string, string> { { "Acme Supplies", "B1/ITEM1" }, { "Bolt Traders", "B1/ITEM3-R" } }, Groups());
+
+            // The row's buttons open its backorder and its item.
+            int Row = View.GetChildRowHandle(GroupOf("Bolt Traders"), 0);
+            View.PressButton(Row, Get<DevExpress.XtraGrid.Columns.GridColumn>(Screen, "colBONumber"));
+            View.PressButton(Row, Get<DevExpress.XtraGrid.Columns.GridColumn>(Screen, "colItemcode"));
+            Assert.Equal("B1", Application.OpenForms.OfType<frmBackorder>().Single().BONumber);
+            Assert.Contains(Application.OpenForms.OfType<frmRecordView>(), f => f.Text == "Item ITEM3");
         }
 
         [Fact]

@@ -62,12 +62,7 @@ namespace MelvinixCore
             gvLines.OptionsBehavior.ReadOnly = true;
             gcLines = new GridControl { Name = "gcLines", Dock = DockStyle.Fill, MainView = gvLines };
             gvLines.GridControl = gcLines;
-            gvLines.Columns.AddRange(new GridColumn[] {
-                Column("PartNumber", "Itemcode", 0),
-                Column("Description", "Description", 1),
-                Column("Quantity", "Qty to Invoice", 2),
-                Column("UnitPrice", "Unit Price", 3),
-                Column("Total", "Total", 4) });
+            gvLines.Columns.AddRange(frmRecordView.Columns("PartNumber=Itemcode", "Description", "Quantity=Qty to Invoice", "UnitPrice=Unit Price", "Total"));
             foreach (GridColumn col in new[] { gvLines.Columns["UnitPrice"], gvLines.Columns["Total"] })
             {
                 col.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Numeric;
@@ -91,11 +86,6 @@ namespace MelvinixCore
             Controls.Add(txtNotes);
             Controls.Add(pnlButtons);
             Load += frmInvoiceN_Load;
-        }
-
-        private static GridColumn Column(string field, string caption, int index)
-        {
-            return new GridColumn { Name = "col" + field, FieldName = field, Caption = caption, Visible = true, VisibleIndex = index };
         }
 
         private void frmInvoiceN_Load(object sender, EventArgs e)
