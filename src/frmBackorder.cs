@@ -209,11 +209,9 @@ namespace DorroNia
                 }
 
                 // Mono drops the line source's DataMember while the designer initialises it, so the
-                // lines are bound to the new header's line set here. It also raises no CurrentChanged
-                // for the added header, nor moves to a line added below, so the header's bindings are
-                // refreshed here and after a customer is picked, and each AddNew sets Position.
+                // lines are bound to the new header's line set here; its AddNew does not move to the
+                // added line either, so each AddNew below sets Position.
                 bsInventoryBackOrderLine.DataSource = BOH.InventoryBackOrderLines;
-                bsInventoryBackOrder.ResetBindings(false);
                 UserRights();
                 SetUpGrid();
                 SetStatus();
@@ -317,7 +315,6 @@ namespace DorroNia
                     BOH.IsWholesale = ThisCust.IsWholesale.Value;
                     BOH.ChargeVAT = ThisCust.Vatable.Value;
                     IsWholesale = ThisCust.IsWholesale.Value;
-                    bsInventoryBackOrder.ResetBindings(false);
                     LoadScanLine();
                 }
                 else
