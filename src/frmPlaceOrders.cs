@@ -54,9 +54,7 @@ namespace DorroNia
             btnCancel = new SimpleButton { Name = "btnCancel", Text = "Cancel", Dock = DockStyle.Right };
             btnOK.Click += btnOK_Click;
             btnCancel.Click += (s, e) => { DialogResult = DialogResult.Cancel; Close(); };
-            PanelControl pnlButtons = new PanelControl { Name = "pnlButtons", Dock = DockStyle.Bottom, Height = 32 };
-            pnlButtons.Controls.Add(btnOK);
-            pnlButtons.Controls.Add(btnCancel);
+            PanelControl pnlButtons = MelvinixCore.frmRecordView.ButtonPanel(btnOK, btnCancel);
 
             Controls.Add(gcLines);
             Controls.Add(lblInfo);

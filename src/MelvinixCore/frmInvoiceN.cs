@@ -76,9 +76,7 @@ namespace MelvinixCore
             btnClose = new SimpleButton { Name = "btnClose", Text = "Close", Dock = DockStyle.Right };
             btnInvoice.Click += btnInvoice_Click;
             btnClose.Click += (s, e) => Close();
-            PanelControl pnlButtons = new PanelControl { Name = "pnlButtons", Dock = DockStyle.Bottom, Height = 32 };
-            pnlButtons.Controls.Add(btnInvoice);
-            pnlButtons.Controls.Add(btnClose);
+            PanelControl pnlButtons = frmRecordView.ButtonPanel(btnInvoice, btnClose);
 
             Controls.Add(gcLines);
             Controls.Add(lblCustomer);

@@ -102,6 +102,14 @@ namespace MelvinixCore
             return View;
         }
 
+        /// <summary>The bottom bar of a dialog holding its buttons.</summary>
+        public static PanelControl ButtonPanel(params SimpleButton[] Buttons)
+        {
+            PanelControl Panel = new PanelControl { Name = "pnlButtons", Dock = DockStyle.Bottom, Height = 32 };
+            Panel.Controls.AddRange(Buttons);
+            return Panel;
+        }
+
         /// <summary>Grid columns from "FieldName" or "FieldName=Caption" texts, in order.</summary>
         public static GridColumn[] Columns(params string[] FieldCaptions)
         {

@@ -30,9 +30,7 @@ namespace MelvinixCore
             btnOK = new SimpleButton { Name = "btnOK", Text = "OK", Dock = DockStyle.Right };
             btnCancel = new SimpleButton { Name = "btnCancel", Text = "Cancel", Dock = DockStyle.Right, DialogResult = DialogResult.Cancel };
             btnOK.Click += btnOK_Click;
-            PanelControl pnlButtons = new PanelControl { Name = "pnlButtons", Dock = DockStyle.Bottom, Height = 32 };
-            pnlButtons.Controls.Add(btnOK);
-            pnlButtons.Controls.Add(btnCancel);
+            PanelControl pnlButtons = frmRecordView.ButtonPanel(btnOK, btnCancel);
 
             Controls.Add(clbAliases);
             Controls.Add(lblItem);

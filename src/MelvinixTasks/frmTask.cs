@@ -40,9 +40,7 @@ namespace MelvinixTasks
             btnClose = new SimpleButton { Name = "btnClose", Text = "Close", Dock = DockStyle.Right };
             btnSave.Click += btnSave_Click;
             btnClose.Click += (s, e) => Close();
-            PanelControl pnlButtons = new PanelControl { Name = "pnlButtons", Dock = DockStyle.Bottom, Height = 32 };
-            pnlButtons.Controls.Add(btnSave);
-            pnlButtons.Controls.Add(btnClose);
+            PanelControl pnlButtons = MelvinixCore.frmRecordView.ButtonPanel(btnSave, btnClose);
 
             // Docked controls are laid out from the last added, so the top ones go in reverse.
             Controls.Add(txtDetails);
