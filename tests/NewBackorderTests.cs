@@ -148,8 +148,10 @@ namespace DorroNia.Tests
         }
 
         [Fact]
-        public void ClosingANewBackorderUnsavedHandsItsNumberBack()
+        public void ClosingANewBackorderUnsavedHandsItsNumberBackAndDropsItsRow()
         {
+            // A header row already stored under the new number goes with it.
+            AddBO("BO1000", DateTime.Today);
             OpenNew();
             Click(BO, "btnClose");
 
