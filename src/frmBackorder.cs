@@ -210,8 +210,10 @@ namespace DorroNia
 
                 // Mono drops the line source's DataMember while the designer initialises it, so the
                 // lines are bound to the new header's line set here; its AddNew does not move to the
-                // added line either, so each AddNew below sets Position.
+                // added line either, so each AddNew below sets Position. Nor does its EndEdit hand a
+                // line the list made to the line set, so the lines are made here and go in at once.
                 bsInventoryBackOrderLine.DataSource = BOH.InventoryBackOrderLines;
+                bsInventoryBackOrderLine.AddingNew += (s, e) => e.NewObject = new InventoryBackOrderLine();
                 UserRights();
                 SetUpGrid();
                 SetStatus();

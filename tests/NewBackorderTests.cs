@@ -68,12 +68,14 @@ namespace DorroNia.Tests
 
             Scan("ITEM1");
             Scan("ITEM1");
+            // A real (modal) message box while the scan line holds an item adds no line.
+            OnMessageBox(DialogResult.OK);
+            Scan("NOPE");
+            Assert.Contains("Scan Item", Messages);
             OnDialog<frmSelectSupplier>(d => { d.gvSuppliers.FocusedRowHandle = 1; d.btnOK.PerformClick(); });
             Scan("ITEM2");
             OnDialog<frmSelectAliases>(d => { d.clbAliases.SetItemChecked(0, true); d.clbAliases.SetItemChecked(1, true); d.btnOK.PerformClick(); });
             Scan("ITEM3");
-            Scan("NOPE");
-            Assert.Contains("Item not found", Messages);
 
             Assert.Equal(new[] { "ITEM1/SUP1/2/230", "ITEM2/SUP2/1/230", "ITEM3/SUP2/1/50", "ITEM3/SUP2/1/50" },
                 Rows.Select(x => x.PartNumber + "/" + x.SupplierID + "/" + x.RequiredQty + "/" + x.Total));
@@ -116,6 +118,28 @@ namespace DorroNia.Tests
             Assert.Contains("27825551234", Text);
             Assert.Contains("BO1000", Text);
             Assert.Contains("Item: 1: Kettle", Text);
+        }
+
+        [Fact]
+        public void SavesExactlyTheLinesOnTheScreen()
+        {
+            // A click on the row button of the only (bottom) row deletes it; then one line is saved.
+            OpenFor("C001");
+            Scan("ITEM3-R");
+            ClickCell(Lines, RowOf("ITEM3-R"), Get<GridColumn>(BO, "colDelete"), MouseButtons.Left);
+            Assert.Empty(Rows);
+            Scan("ITEM1");
+            Click(BO, "btnSave");
+
+            // The line added last, deleted.
+            OpenFor("C001");
+            Scan("ITEM1");
+            Scan("ITEM3-R");
+            ClickCell(Lines, RowOf("ITEM3-R"), Get<GridColumn>(BO, "colDelete"), MouseButtons.Left);
+            Click(BO, "btnSave");
+
+            using (MelvinixDataContext FDC = new MelvinixDataContext())
+                Assert.Equal(new[] { "BO1000/ITEM1", "BO1001/ITEM1" }, FDC.InventoryBackOrderLines.AsEnumerable().Select(x => x.BONumber + "/" + x.PartNumber).OrderBy(x => x));
         }
 
         [Fact]

@@ -57,15 +57,22 @@ namespace DorroNia.Tests
                 if (((clsBackorders.BOItemToOrder)View.GetRow(View.GetChildRowHandle(h, 0))).SupplierName == Supplier) return h;
         }
 
-        private void ChangeSupplierTo(int Row, string Supplier)
+        /// <summary>Focuses a row or group, right-clicks a data row (the group's first) and picks the menu's item.</summary>
+        private void Choose(int Row, string Caption)
         {
             View.FocusedRowHandle = Row;
+            ClickCell(View, View.IsGroupRow(Row) ? View.GetChildRowHandle(Row, 0) : Row, View.Columns["Itemcode"], MouseButtons.Right);
+            Get<ContextMenuStrip>(Get<PopupMenu>(Screen, "pumOrderProcess"), "menu").Items.Cast<ToolStripItem>().Single(i => i.Text == Caption).PerformClick();
+        }
+
+        private void ChangeSupplierTo(int Row, string Supplier)
+        {
             OnDialog<frmSelectSupplier>(d =>
             {
                 d.gvSuppliers.FocusedRowHandle = Enumerable.Range(0, 2).Single(i => ((SupplierLINQ.SuppNameList)d.gvSuppliers.GetRow(i)).SupplierNumber == Supplier);
                 d.btnOK.PerformClick();
             });
-            Get<BarButtonItem>(Screen, "bbtnChangeSupplier").PerformClick();
+            Choose(Row, "Change Supplier");
         }
 
         private static string[] Suppliers()
@@ -107,12 +114,10 @@ namespace DorroNia.Tests
         [Fact]
         public void CreatesAPurchaseOrderForASupplierGroupOnly()
         {
-            View.FocusedRowHandle = View.GetChildRowHandle(GroupOf("Acme Supplies"), 0);
-            Get<BarButtonItem>(Screen, "bbtnCreateOrder").PerformClick();
+            Choose(View.GetChildRowHandle(GroupOf("Acme Supplies"), 0), "Create Order");
             Assert.Contains("Please select the Supplier Group Row.", Messages);
 
-            View.FocusedRowHandle = GroupOf("Acme Supplies");
-            Get<BarButtonItem>(Screen, "bbtnCreateOrder").PerformClick();
+            Choose(GroupOf("Acme Supplies"), "Create Order");
             Pump(() => !Get<BackgroundWorker>(Screen, "bgwLoadReport").IsBusy);
             Application.DoEvents();
 

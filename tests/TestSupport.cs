@@ -1,12 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
 using MelvinixDataLib;
 using Xunit;
 
@@ -105,18 +108,43 @@ namespace DorroNia.Tests
         }
 
         /// <summary>Runs Act on the dialog of type T as soon as it is shown (modal dialogs block the caller).</summary>
-        protected static void OnDialog<T>(Action<T> Act) where T : Form
+        protected static void OnDialog<T>(Action<T> Act, Func<T, bool> Which = null) where T : Form
         {
             System.Windows.Forms.Timer Timer = new System.Windows.Forms.Timer { Interval = 20 };
             Timer.Tick += (s, e) =>
             {
-                T Dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
+                T Dialog = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible && (Which == null || Which(f)));
                 if (Dialog == null) return;
                 Timer.Stop();
                 Timer.Dispose();
                 Act(Dialog);
             };
             Timer.Start();
+        }
+
+        /// <summary>Shows the next message box for real (a modal window) and closes it with Result, recording its caption.</summary>
+        protected void OnMessageBox(DialogResult Result)
+        {
+            Func<string, string, DialogResult> Hook = XtraMessageBox.Answer;
+            XtraMessageBox.Answer = null;
+            OnDialog<Form>(Box => { XtraMessageBox.Answer = Hook; Messages.Add(Box.Text); Box.DialogResult = Result; }, Box => Box.Modal);
+        }
+
+        /// <summary>Clicks a cell of a grid view's row with the mouse button, as the grid gets a click from the window system.</summary>
+        protected static void ClickCell(GridView View, int RowHandle, GridColumn Column, MouseButtons Button)
+        {
+            DataGridView Grid = Get<DataGridView>(View.GridControl, "Grid");
+            int Col = Grid.Columns.Cast<DataGridViewColumn>().Single(c => c.Tag == Column).Index;
+            Point Centre(int Row)
+            {
+                Rectangle R = Grid.GetCellDisplayRectangle(Col, Row, false);
+                return new Point(R.X + R.Width / 2, R.Y + R.Height / 2);
+            }
+            Point At = Centre(Enumerable.Range(0, Grid.Rows.Count).First(r => View.CalcHitInfo(Centre(r)).RowHandle == RowHandle));
+            MouseEventArgs Args = new MouseEventArgs(Button, 1, At.X, At.Y, 0);
+            foreach (string On in new[] { "OnMouseDown", "OnMouseUp", "OnMouseClick" })
+                typeof(DataGridView).GetMethod(On, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(Grid, new object[] { Args });
+            Application.DoEvents();
         }
 
         /// <summary>A private field of a screen (its controls are private in the designer files).</summary>

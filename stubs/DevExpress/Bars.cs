@@ -71,9 +71,11 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public LinksInfo LinksPersistInfo { get; } = new LinksInfo();
 
+        private readonly ContextMenuStrip menu = new ContextMenuStrip();
+
         public void ShowPopup(Point screenPoint)
         {
-            var menu = new ContextMenuStrip();
+            menu.Items.Clear();
             foreach (var link in LinksPersistInfo)
             {
                 var item = link.Item;

@@ -90,6 +90,13 @@ namespace DevExpress.XtraEditors
             base.OnGotFocus(e);
             if (Controls.Count > 0) Controls[0].Focus();
         }
+
+        // Mono disables the other forms while a modal form shows, which reaches each control as
+        // EnabledChanged; the real editor raises it for no modal form.
+        protected override void OnParentEnabledChanged(EventArgs e)
+        {
+            if (FindForm()?.Enabled != false) base.OnParentEnabledChanged(e);
+        }
     }
 
     public class TextEdit : BaseEdit

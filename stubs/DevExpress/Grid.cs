@@ -24,7 +24,7 @@ namespace DevExpress.XtraGrid
     public class GridControl : Control, ISupportInitialize
     {
         public const int InvalidRowHandle = int.MinValue;
-        internal readonly DataGridView Grid = new DataGridView();
+        internal readonly DataGridView Grid = new GridBox();
         internal readonly Panel Footer = new Panel();
         private object dataSource;
         private BaseView mainView;
@@ -57,6 +57,15 @@ namespace DevExpress.XtraGrid
 
         public void BeginInit() { init++; }
         public void EndInit() { if (--init == 0) Reload(); }
+    }
+
+    /// <summary>The hosted grid. Mono's moves the current cell on a right-click; the real grid keeps the focused row.</summary>
+    internal sealed class GridBox : DataGridView
+    {
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right) base.OnMouseDown(e);
+        }
     }
 
     public class ViewCollection : Collection<BaseView>
@@ -700,8 +709,9 @@ namespace DevExpress.XtraGrid.Views.Grid
             var me = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
             if (gc != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(me, handle, gc, GetRowCellValue(handle, gc)));
             RowClick?.Invoke(this, new RowClickEventArgs(me, handle));
+            // Pressed once the grid is done with the click, as the button's handler may remove the row.
             if (e.Button == MouseButtons.Left && handle >= 0 && gc != null && dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
-                PressButton(handle, gc);
+                dgv.BeginInvoke(new Action(() => PressButton(handle, gc)));
         }
 
         // A group row shows "Caption: value (n items)" across the row.
