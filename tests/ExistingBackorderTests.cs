@@ -93,7 +93,13 @@ namespace DorroNia.Tests
 
             Open("B2");
             GridView Lines = Get<GridView>(BO, "gVLineItems");
-            Lines.SetRowCellValue(0, "SupplierID", "SUP2");
+            // The supplier is picked by name from the line's drop-down (a click selects the cell, the next edits it).
+            ClickCell(Lines, 0, Get<GridColumn>(BO, "colSupplierID"), MouseButtons.Left);
+            ClickCell(Lines, 0, Get<GridColumn>(BO, "colSupplierID"), MouseButtons.Left);
+            DataGridView Grid = Get<DataGridView>(Lines.GridControl, "Grid");
+            ComboBox Box = (ComboBox)Grid.EditingControl;
+            Box.SelectedIndex = Box.FindStringExact("Bolt Traders");
+            Grid.EndEdit();
             Click(BO, "btnUpdate");
             Click(BO, "btnCancelBackorder");
             Assert.Equal("CANCELLED", Status);

@@ -693,8 +693,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             var gc = (GridColumn)dgv.Columns[e.ColumnIndex].Tag;
             var prop = item == null ? null : TypeDescriptor.GetProperties(item)[gc.FieldName];
             if (prop == null) return;
-            object value;
-            try { value = DataHelper.ConvertTo(dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value, prop.PropertyType); }
+            object value = dgv.Rows[e.RowIndex].Cells[e.ColumnIndex].Value;
+            // Mono's drop-down cell commits the text it shows; the lookup stores its ValueMember value.
+            if (dgv.Columns[e.ColumnIndex] is DataGridViewComboBoxColumn cc && cc.DataSource is List<LookupPair> pairs && !pairs.Any(p => Equals(p.Value, value)))
+                value = pairs.FirstOrDefault(p => p.Text == Convert.ToString(value))?.Value ?? value;
+            try { value = DataHelper.ConvertTo(value, prop.PropertyType); }
             catch (FormatException) { ShowRow(handle); return; }
             prop.SetValue(item, value);
             ShowRow(handle);
