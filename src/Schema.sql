@@ -140,7 +140,6 @@ CREATE TABLE [dbo].[GRVLine] (
     [Qty] FLOAT NULL,
     [UnitPrice] FLOAT NULL,
     [Total] FLOAT NULL,
-    [IsAlias] BIT NOT NULL DEFAULT 0,
     [AliasItemcode] NVARCHAR(250) NULL
 );
 CREATE TABLE [dbo].[InvoiceHeader] (
@@ -231,7 +230,6 @@ CREATE TABLE [dbo].[Supplier] (
 CREATE TABLE [dbo].[Users] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [Username] NVARCHAR(250) NULL,
-    [FullName] NVARCHAR(250) NULL,
     [DefaultWarehouse] NVARCHAR(250) NULL,
     [BranchCode] NVARCHAR(250) NULL,
     [Active] BIT NOT NULL DEFAULT 0,
@@ -244,8 +242,7 @@ CREATE TABLE [dbo].[Users] (
 );
 CREATE TABLE [dbo].[Branch] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
-    [BranchCode] NVARCHAR(250) NULL,
-    [BranchName] NVARCHAR(250) NULL
+    [BranchCode] NVARCHAR(250) NULL
 );
 CREATE TABLE [dbo].[Parameter] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
@@ -284,12 +281,11 @@ CREATE TABLE [dbo].[TaskRecipient] (
 CREATE TABLE [dbo].[TaxType] (
     [ID] INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
     [TaxCode] NVARCHAR(250) NULL,
-    [Description] NVARCHAR(250) NULL,
     [Percentage] DECIMAL(18,4) NOT NULL DEFAULT 0
 );
 -- Rows a fresh database needs to start: the parameters, the user that App.config names, the tax types.
 INSERT INTO [dbo].[Parameter] ([CompanyName], [BranchesEnabled], [BOPrefix], [BONumber], [POPrefix], [PONumber], [InvoicePrefix], [InvoiceNumber]) VALUES (N'DorroNia Trading', 0, N'BO', 1000, N'PO', 1000, N'INV', 1000);
-INSERT INTO [dbo].[Branch] ([BranchCode], [BranchName]) VALUES (N'HO', N'Head Office');
-INSERT INTO [dbo].[Users] ([Username], [FullName], [DefaultWarehouse], [BranchCode], [Active], [IsSupervisor], [IsMaster], [InvoiceMax], [InvoicePriceOverride], [InvoiceDiscount], [PurchaseOrderNew]) VALUES (N'ADMIN', N'Administrator', N'001', N'HO', 1, 1, 1, 10, 1, 1, 1);
-INSERT INTO [dbo].[TaxType] ([TaxCode], [Description], [Percentage]) VALUES (N'S', N'Standard', 15);
-INSERT INTO [dbo].[TaxType] ([TaxCode], [Description], [Percentage]) VALUES (N'Z', N'Zero rated', 0);
+INSERT INTO [dbo].[Branch] ([BranchCode]) VALUES (N'HO');
+INSERT INTO [dbo].[Users] ([Username], [DefaultWarehouse], [BranchCode], [Active], [IsSupervisor], [IsMaster], [InvoiceMax], [InvoicePriceOverride], [InvoiceDiscount], [PurchaseOrderNew]) VALUES (N'ADMIN', N'001', N'HO', 1, 1, 1, 10, 1, 1, 1);
+INSERT INTO [dbo].[TaxType] ([TaxCode], [Percentage]) VALUES (N'S', 15);
+INSERT INTO [dbo].[TaxType] ([TaxCode], [Percentage]) VALUES (N'Z', 0);

@@ -13,9 +13,6 @@ namespace MelvinixAccount.Classes.TaxTypes
         private string _TaxCode;
         [Column(Storage = "_TaxCode")]
         public string TaxCode { get => _TaxCode; set => Set(ref _TaxCode, value); }
-        private string _Description;
-        [Column(Storage = "_Description")]
-        public string Description { get => _Description; set => Set(ref _Description, value); }
         private decimal _Percentage;
         [Column(Storage = "_Percentage", CanBeNull = false)]
         public decimal Percentage { get => _Percentage; set => Set(ref _Percentage, value); }

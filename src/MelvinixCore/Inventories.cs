@@ -11,7 +11,6 @@ namespace MelvinixCore
             public string Alias { get; set; }
             public string Colour { get; set; }
             public string Size { get; set; }
-            public string ItemCode { get; set; }
         }
 
         /// <summary>The alias with this code; null when not found.</summary>
@@ -20,7 +19,7 @@ namespace MelvinixCore
             using (MelvinixDataContext FDC = new MelvinixDataContext())
             {
                 return FDC.InventoryAliases.Where(x => x.Alias == AliasCode)
-                    .Select(x => new InventoryAliasList { Alias = x.Alias, Colour = x.Colour, Size = x.Size, ItemCode = x.ItemCode }).FirstOrDefault();
+                    .Select(x => new InventoryAliasList { Alias = x.Alias, Colour = x.Colour, Size = x.Size }).FirstOrDefault();
             }
         }
 
@@ -30,7 +29,7 @@ namespace MelvinixCore
             using (MelvinixDataContext FDC = new MelvinixDataContext())
             {
                 return FDC.InventoryAliases.Where(x => x.ItemCode == ItemCode).OrderBy(x => x.Alias)
-                    .Select(x => new InventoryAliasList { Alias = x.Alias, Colour = x.Colour, Size = x.Size, ItemCode = x.ItemCode }).ToList();
+                    .Select(x => new InventoryAliasList { Alias = x.Alias, Colour = x.Colour, Size = x.Size }).ToList();
             }
         }
     }

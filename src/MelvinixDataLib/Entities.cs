@@ -428,9 +428,6 @@ namespace MelvinixDataLib
         private double? _Total;
         [Column(Storage = "_Total")]
         public double? Total { get => _Total; set => Set(ref _Total, value); }
-        private bool _IsAlias;
-        [Column(Storage = "_IsAlias", CanBeNull = false)]
-        public bool IsAlias { get => _IsAlias; set => Set(ref _IsAlias, value); }
         private string _AliasItemcode;
         [Column(Storage = "_AliasItemcode")]
         public string AliasItemcode { get => _AliasItemcode; set => Set(ref _AliasItemcode, value); }
@@ -693,9 +690,6 @@ namespace MelvinixDataLib
         private string _Username;
         [Column(Storage = "_Username")]
         public string Username { get => _Username; set => Set(ref _Username, value); }
-        private string _FullName;
-        [Column(Storage = "_FullName")]
-        public string FullName { get => _FullName; set => Set(ref _FullName, value); }
         private string _DefaultWarehouse;
         [Column(Storage = "_DefaultWarehouse")]
         public string DefaultWarehouse { get => _DefaultWarehouse; set => Set(ref _DefaultWarehouse, value); }
@@ -734,9 +728,6 @@ namespace MelvinixDataLib
         private string _BranchCode;
         [Column(Storage = "_BranchCode")]
         public string BranchCode { get => _BranchCode; set => Set(ref _BranchCode, value); }
-        private string _BranchName;
-        [Column(Storage = "_BranchName")]
-        public string BranchName { get => _BranchName; set => Set(ref _BranchName, value); }
     }
 
     [Table(Name = "dbo.Parameter")]

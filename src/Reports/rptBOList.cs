@@ -1,6 +1,7 @@
 using System.Windows.Forms;
 using DevExpress.XtraReports.Parameters;
 using DevExpress.XtraReports.UI;
+using static MelvinixPrinting.Classes.clsBackorders;
 
 namespace DorroNia.Reports
 {
@@ -21,26 +22,18 @@ namespace DorroNia.Reports
 
             PageHeaderBand Header = new PageHeaderBand();
             DetailBand Detail = new DetailBand();
-            AddColumn(Header, Detail, "Backorder", "BONumber", "{0}", 80);
-            AddColumn(Header, Detail, "Date", "BODate", "{0:yyyy-MM-dd}", 80);
-            AddColumn(Header, Detail, "Customer", "CustomerNumber", "{0}", 80);
-            AddColumn(Header, Detail, "Customer Name", "CustomerName", "{0}", 160);
-            AddColumn(Header, Detail, "User", "OrderUser", "{0}", 70);
-            AddColumn(Header, Detail, "Required", "RequiredDate", "{0:yyyy-MM-dd}", 80);
-            AddColumn(Header, Detail, "Inclusive", "Inclusive", "{0:N2}", 80);
-            AddColumn(Header, Detail, "Completed", "Completed", "{0}", 60);
-            AddColumn(Header, Detail, "Closed", "Closed", "{0}", 60);
-            AddColumn(Header, Detail, "Cancelled", "Cancelled", "{0}", 60);
+            AddColumn(Header, Detail, "Backorder", "BONumber", "{0}");
+            AddColumn(Header, Detail, "Date", "BODate", "{0:yyyy-MM-dd}");
+            AddColumn(Header, Detail, "Customer", "CustomerNumber", "{0}");
+            AddColumn(Header, Detail, "Customer Name", "CustomerName", "{0}");
+            AddColumn(Header, Detail, "User", "OrderUser", "{0}");
+            AddColumn(Header, Detail, "Required", "RequiredDate", "{0:yyyy-MM-dd}");
+            AddColumn(Header, Detail, "Inclusive", "Inclusive", "{0:N2}");
+            AddColumn(Header, Detail, "Completed", "Completed", "{0}");
+            AddColumn(Header, Detail, "Closed", "Closed", "{0}");
+            AddColumn(Header, Detail, "Cancelled", "Cancelled", "{0}");
             Bands.Add(Header);
             Bands.Add(Detail);
-        }
-
-        private static void AddColumn(PageHeaderBand Header, DetailBand Detail, string Caption, string Field, string Format, float Width)
-        {
-            Header.Controls.Add(new XRLabel { Text = Caption, WidthF = Width });
-            XRLabel Cell = new XRLabel { WidthF = Width };
-            Cell.DataBindings.Add(new XRBinding("Text", null, Field, Format));
-            Detail.Controls.Add(Cell);
         }
     }
 }

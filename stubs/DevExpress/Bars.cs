@@ -8,12 +8,7 @@ using System.Windows.Forms;
 
 namespace DevExpress.XtraBars
 {
-    public class ItemClickEventArgs : EventArgs
-    {
-        public ItemClickEventArgs(BarItem item, object link) { Item = item; Link = link; }
-        public BarItem Item { get; }
-        public object Link { get; }
-    }
+    public class ItemClickEventArgs : EventArgs { }
     public delegate void ItemClickEventHandler(object sender, ItemClickEventArgs e);
 
     public class BarItem : Component
@@ -24,7 +19,7 @@ namespace DevExpress.XtraBars
         public Image Glyph { get; set; }
         public Image LargeGlyph { get; set; }
         public event ItemClickEventHandler ItemClick;
-        public void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs(this, null));
+        public void PerformClick() => ItemClick?.Invoke(this, new ItemClickEventArgs());
     }
 
     public class BarButtonItem : BarItem { }
@@ -41,7 +36,6 @@ namespace DevExpress.XtraBars
 
     public class BarManager : Component, ISupportInitialize
     {
-        public BarManager() { }
         public BarManager(IContainer container) { container?.Add(this); }
         public BarDockControlCollection DockControls { get; } = new BarDockControlCollection();
         public Control Form { get; set; }
@@ -65,7 +59,6 @@ namespace DevExpress.XtraBars
     /// <summary>ShowPopup opens a context menu of the linked items; choosing one raises its ItemClick.</summary>
     public class PopupMenu : Component, ISupportInitialize
     {
-        public PopupMenu() { }
         public PopupMenu(IContainer container) { container?.Add(this); }
         public string Name { get; set; }
         public BarManager Manager { get; set; }

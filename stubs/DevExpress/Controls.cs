@@ -14,7 +14,7 @@ namespace DevExpress.XtraEditors
 
     public class XtraUserControl : UserControl { }
 
-    public enum LabelAutoSizeMode { Default, None, Horizontal, Vertical }
+    public enum LabelAutoSizeMode { Default, None }
 
     public class PanelControl : Panel, ISupportInitialize
     {
@@ -72,8 +72,6 @@ namespace DevExpress.XtraEditors
     {
         public static Func<string, string, DialogResult> Answer;
 
-        public static DialogResult Show(string text) => Show(text, "", MessageBoxButtons.OK, MessageBoxIcon.None);
-        public static DialogResult Show(string text, string caption) => Show(text, caption, MessageBoxButtons.OK, MessageBoxIcon.None);
         public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) =>
             Answer != null ? Answer(text, caption) : MessageBox.Show(text, caption, buttons, icon);
     }

@@ -15,7 +15,7 @@ using DevExpress.XtraEditors.Repository;
 
 namespace DevExpress.XtraEditors
 {
-    public enum ImageLocation { Default, MiddleCenter, MiddleLeft, MiddleRight }
+    public enum ImageLocation { Default, MiddleCenter }
 
     public class FormatConditionRuleExpression
     {
@@ -356,28 +356,22 @@ namespace DevExpress.XtraEditors
 
 namespace DevExpress.XtraEditors.Controls
 {
-    public enum BorderStyles { Default, NoBorder, Simple, Flat, HotFlat, UltraFlat, Style3D, Office2003 }
-    public enum ButtonPredefines { Ellipsis, Glyph, Combo, Delete, OK, Close }
+    public enum BorderStyles { Default, NoBorder, HotFlat }
+    public enum ButtonPredefines { Ellipsis, Glyph, Combo }
     public enum CheckStyles { Standard, UserDefined }
-    public enum TextEditStyles { Standard, DisableTextEditor, HideTextEditor }
+    public enum TextEditStyles { Standard }
 
     public class EditorButton
     {
-        public EditorButton() : this(ButtonPredefines.Ellipsis) { }
-        public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton() { }
+        public EditorButton(ButtonPredefines kind) { }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             ImageLocation imageLocation, Image image, KeyShortcut shortcut, SerializableAppearanceObject appearance,
             string toolTip, object tag, object superTip, bool enableImageTransparency)
         {
-            Kind = kind; Caption = caption; Enabled = enabled; Visible = visible; Image = image; ToolTip = toolTip; Tag = tag;
+            Caption = caption;
         }
-        public ButtonPredefines Kind { get; set; }
         public string Caption { get; set; } = "";
-        public bool Enabled { get; set; } = true;
-        public bool Visible { get; set; } = true;
-        public Image Image { get; set; }
-        public string ToolTip { get; set; }
-        public object Tag { get; set; }
     }
 
     public class EditorButtonCollection : Collection<EditorButton>
@@ -385,17 +379,12 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(EditorButton[] buttons) { foreach (var b in buttons) Add(b); }
     }
 
-    public class ButtonPressedEventArgs : EventArgs
-    {
-        public ButtonPressedEventArgs(EditorButton button) { Button = button; }
-        public EditorButton Button { get; }
-    }
+    public class ButtonPressedEventArgs : EventArgs { }
 
     public delegate void ButtonPressedEventHandler(object sender, ButtonPressedEventArgs e);
 
     public class RadioGroupItem
     {
-        public RadioGroupItem() { }
         public RadioGroupItem(object value, string description) { Value = value; Description = description; }
         public object Value { get; set; }
         public string Description { get; set; }
@@ -406,14 +395,11 @@ namespace DevExpress.XtraEditors.Controls
         internal Action Changed;
         public void AddRange(RadioGroupItem[] items) { foreach (var i in items) Add(i); }
         protected override void InsertItem(int index, RadioGroupItem item) { base.InsertItem(index, item); Changed?.Invoke(); }
-        protected override void RemoveItem(int index) { base.RemoveItem(index); Changed?.Invoke(); }
     }
 
     public class LookUpColumnInfo
     {
-        public LookUpColumnInfo(string fieldName, string caption) { FieldName = fieldName; Caption = caption; }
-        public string FieldName { get; set; }
-        public string Caption { get; set; }
+        public LookUpColumnInfo(string fieldName, string caption) { }
     }
 
     public class LookUpColumnInfoCollection : Collection<LookUpColumnInfo>

@@ -82,7 +82,6 @@ namespace DevExpress.XtraGrid
 
     public class GridColumnSummaryItem : GridSummaryItem
     {
-        public GridColumnSummaryItem() { }
         public GridColumnSummaryItem(SummaryItemType summaryType, string fieldName, string displayFormat)
         {
             SummaryType = summaryType; FieldName = fieldName; DisplayFormat = displayFormat;
@@ -99,7 +98,6 @@ namespace DevExpress.XtraGrid
     {
         public string Name { get; set; }
         public bool ApplyToRow { get; set; }
-        public GridColumn Column { get; set; }
         public FormatConditionRuleExpression Rule { get; set; }
 
         internal bool Matches(object row)
@@ -203,8 +201,8 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public enum ShowButtonModeEnum { Default, ShowAlways, ShowForFocusedCell, ShowForFocusedRow, ShowOnlyInEditor }
-    public enum ScrollVisibility { Auto, Always, Never }
+    public enum ShowButtonModeEnum { Default, ShowAlways }
+    public enum ScrollVisibility { Auto, Always }
 
     public abstract class BaseView : Component, ISupportInitialize
     {
@@ -216,21 +214,16 @@ namespace DevExpress.XtraGrid.Views.Base
 
     public class FocusedRowChangedEventArgs : EventArgs
     {
-        public FocusedRowChangedEventArgs(int prevFocusedRowHandle, int focusedRowHandle)
-        {
-            PrevFocusedRowHandle = prevFocusedRowHandle; FocusedRowHandle = focusedRowHandle;
-        }
-        public int PrevFocusedRowHandle { get; }
+        public FocusedRowChangedEventArgs(int focusedRowHandle) { FocusedRowHandle = focusedRowHandle; }
         public int FocusedRowHandle { get; }
     }
     public delegate void FocusedRowChangedEventHandler(object sender, FocusedRowChangedEventArgs e);
 
     public class CellValueChangedEventArgs : EventArgs
     {
-        public CellValueChangedEventArgs(int rowHandle, GridColumn column, object value) { RowHandle = rowHandle; Column = column; Value = value; }
+        public CellValueChangedEventArgs(int rowHandle, GridColumn column) { RowHandle = rowHandle; Column = column; }
         public int RowHandle { get; }
         public GridColumn Column { get; }
-        public object Value { get; }
     }
     public delegate void CellValueChangedEventHandler(object sender, CellValueChangedEventArgs e);
 }
@@ -243,8 +236,6 @@ namespace DevExpress.XtraGrid.Views.Grid.ViewInfo
     {
         public GridHitTest HitTest { get; internal set; }
         public int RowHandle { get; internal set; } = GridControl.InvalidRowHandle;
-        public GridColumn Column { get; internal set; }
-        public bool InRowCell => HitTest == GridHitTest.RowCell;
     }
 }
 
@@ -252,7 +243,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 {
     using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
-    public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
+    public enum DrawFocusRectStyle { None, RowFullFocus }
 
     public class GridOptionsView
     {
@@ -285,11 +276,8 @@ namespace DevExpress.XtraGrid.Views.Grid
 
     public class RowCellClickEventArgs : MouseEventArgs
     {
-        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle, GridColumn column, object cellValue)
-            : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; Column = column; CellValue = cellValue; }
+        public RowCellClickEventArgs(MouseEventArgs e, int rowHandle) : base(e.Button, e.Clicks, e.X, e.Y, e.Delta) { RowHandle = rowHandle; }
         public int RowHandle { get; }
-        public GridColumn Column { get; }
-        public object CellValue { get; }
     }
     public delegate void RowCellClickEventHandler(object sender, RowCellClickEventArgs e);
 
@@ -349,7 +337,6 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         #region Rows and handles
 
-        public int RowCount => rows.Count;
         public bool IsGroupRow(int rowHandle) => rowHandle < 0 && rowHandle != GridControl.InvalidRowHandle && -rowHandle - 1 < groups.Count;
         private bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
         public int GetChildRowCount(int rowHandle) => IsGroupRow(rowHandle) ? groups[-rowHandle - 1].Rows.Count : 0;
@@ -358,7 +345,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public object GetRow(int rowHandle) => IsDataRow(rowHandle) ? rows[rowHandle] : null;
         public object GetFocusedRow() => GetRow(focused);
         public object GetRowCellValue(int rowHandle, string fieldName) => IsDataRow(rowHandle) ? DataHelper.GetValue(rows[rowHandle], fieldName) : null;
-        public object GetRowCellValue(int rowHandle, GridColumn column) => GetRowCellValue(rowHandle, column.FieldName);
 
         /// <summary>Writes the value to the row's object and raises CellValueChanged.</summary>
         public void SetRowCellValue(int rowHandle, string fieldName, object value)
@@ -368,9 +354,8 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (prop == null) return;
             prop.SetValue(row, DataHelper.ConvertTo(value, prop.PropertyType));
             ShowRow(rowHandle);
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns.ColumnByFieldName(fieldName), value));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns.ColumnByFieldName(fieldName)));
         }
-        public void SetRowCellValue(int rowHandle, GridColumn column, object value) => SetRowCellValue(rowHandle, column.FieldName, value);
 
         public int FocusedRowHandle { get => focused; set => Focus(value, true); }
 
@@ -392,15 +377,11 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (dgv == null) return info;
             var ht = dgv.HitTest(pt.X, pt.Y);
             if (ht.Type == DataGridViewHitTestType.ColumnHeader)
-            {
                 info.HitTest = GridHitTest.Column;
-                info.Column = dgv.Columns[ht.ColumnIndex].Tag as GridColumn;
-            }
             else if (ht.RowIndex >= 0 && ht.RowIndex < display.Count)
             {
                 info.RowHandle = display[ht.RowIndex];
                 info.HitTest = info.RowHandle >= 0 && ht.Type == DataGridViewHitTestType.Cell ? GridHitTest.RowCell : GridHitTest.Row;
-                if (ht.ColumnIndex >= 0) info.Column = dgv.Columns[ht.ColumnIndex].Tag as GridColumn;
             }
             return info;
         }
@@ -417,14 +398,13 @@ namespace DevExpress.XtraGrid.Views.Grid
             if (!IsDataRow(handle) && !IsGroupRow(handle)) handle = GridControl.InvalidRowHandle;
             if (moveGrid) MoveGridTo(handle);
             if (handle == focused) return;
-            int prev = focused;
             focused = handle;
             if (bs != null && IsDataRow(handle) && !filling)
             {
                 int pos = bs.IndexOf(rows[handle]);
                 if (pos >= 0 && pos != bs.Position) { filling = true; try { bs.Position = pos; } finally { filling = false; } }
             }
-            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(prev, handle));
+            FocusedRowChanged?.Invoke(this, new FocusedRowChangedEventArgs(handle));
         }
 
         private void MoveGridTo(int handle)
@@ -701,7 +681,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             catch (FormatException) { ShowRow(handle); return; }
             prop.SetValue(item, value);
             ShowRow(handle);
-            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(handle, gc, value));
+            CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(handle, gc));
         }
 
         private void OnCellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
@@ -710,7 +690,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             int handle = display[e.RowIndex];
             var gc = e.ColumnIndex >= 0 ? (GridColumn)dgv.Columns[e.ColumnIndex].Tag : null;
             var me = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
-            if (gc != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(me, handle, gc, GetRowCellValue(handle, gc)));
+            if (gc != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(me, handle));
             RowClick?.Invoke(this, new RowClickEventArgs(me, handle));
             // Pressed once the grid is done with the click, as the button's handler may remove the row.
             if (e.Button == MouseButtons.Left && handle >= 0 && gc != null && dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn)

@@ -29,7 +29,6 @@ namespace DevExpress.XtraReports.Parameters
     public class ParameterCollection : Collection<Parameter>
     {
         public Parameter this[string name] => this.FirstOrDefault(p => p.Name == name);
-        public void AddRange(Parameter[] parameters) { foreach (var p in parameters) Add(p); }
     }
 }
 
@@ -37,12 +36,10 @@ namespace DevExpress.XtraReports.UI
 {
     public class XRBinding
     {
-        public XRBinding(string propertyName, object dataSource, string dataMember, string formatString)
+        public XRBinding(string dataMember, string formatString)
         {
-            PropertyName = propertyName; DataSource = dataSource; DataMember = dataMember; FormatString = formatString;
+            DataMember = dataMember; FormatString = formatString;
         }
-        public string PropertyName { get; }
-        public object DataSource { get; }
         public string DataMember { get; }
         public string FormatString { get; }
 
@@ -54,29 +51,20 @@ namespace DevExpress.XtraReports.UI
         }
     }
 
-    public class XRBindingCollection : Collection<XRBinding>
-    {
-        public void AddRange(XRBinding[] bindings) { foreach (var b in bindings) Add(b); }
-    }
+    public class XRBindingCollection : Collection<XRBinding> { }
 
     public class XRControl : Component
     {
-        public string Name { get; set; }
         public virtual string Text { get; set; } = "";
-        public float WidthF { get; set; } = 100;
         public XRBindingCollection DataBindings { get; } = new XRBindingCollection();
     }
 
     public class XRLabel : XRControl { }
 
-    public class XRControlCollection : Collection<XRControl>
-    {
-        public void AddRange(XRControl[] controls) { foreach (var c in controls) Add(c); }
-    }
+    public class XRControlCollection : Collection<XRControl> { }
 
     public abstract class Band : Component
     {
-        public string Name { get; set; }
         public XRControlCollection Controls { get; } = new XRControlCollection();
     }
 
@@ -84,20 +72,14 @@ namespace DevExpress.XtraReports.UI
     public class DetailBand : Band { }
     public class ReportFooterBand : Band { }
 
-    public class BandCollection : Collection<Band>
-    {
-        public void AddRange(Band[] bands) { foreach (var b in bands) Add(b); }
-    }
+    public class BandCollection : Collection<Band> { }
 
-    public class XtraReport : Component, ISupportInitialize
+    public class XtraReport : Component
     {
         public string DisplayName { get; set; } = "";
         public object DataSource { get; set; }
         public ParameterCollection Parameters { get; } = new ParameterCollection();
         public BandCollection Bands { get; } = new BandCollection();
-
-        public void BeginInit() { }
-        public void EndInit() { }
 
         private IEnumerable<XRLabel> Labels<T>() where T : Band => Bands.OfType<T>().SelectMany(b => b.Controls.OfType<XRLabel>());
 

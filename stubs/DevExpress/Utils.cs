@@ -11,9 +11,9 @@ using System.Windows.Forms;
 
 namespace DevExpress.Utils
 {
-    public enum FormatType { None, Numeric, DateTime, Custom }
+    public enum FormatType { None, Numeric, DateTime }
     public enum DefaultBoolean { Default, True, False }
-    public enum HorzAlignment { Default, Near, Center, Far }
+    public enum HorzAlignment { Default, Center, Far }
 
     public class FormatInfo
     {
@@ -33,7 +33,6 @@ namespace DevExpress.Utils
     public class AppearanceOptions
     {
         public bool UseBackColor { get; set; }
-        public bool UseForeColor { get; set; }
         public bool UseFont { get; set; }
         public bool UseTextOptions { get; set; }
     }
@@ -54,7 +53,7 @@ namespace DevExpress.Utils
         public AppearanceObject() { TextOptions = new TextOptions(this); }
         public event EventHandler Changed;
         public Color BackColor { get => backColor; set { backColor = value; Options.UseBackColor = true; OnChanged(); } }
-        public Color ForeColor { get => foreColor; set { foreColor = value; Options.UseForeColor = true; OnChanged(); } }
+        public Color ForeColor { get => foreColor; set { foreColor = value; OnChanged(); } }
         public Font Font { get => font; set { font = value; Options.UseFont = true; OnChanged(); } }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; }
@@ -68,8 +67,7 @@ namespace DevExpress.Utils
 
     public class KeyShortcut
     {
-        public KeyShortcut(Keys key) { Key = key; }
-        public Keys Key { get; }
+        public KeyShortcut(Keys key) { }
     }
 
     /// <summary>Shared helpers for the stand-in: list and member access, value conversion.</summary>
@@ -115,6 +113,6 @@ namespace DevExpress.Utils
 namespace DevExpress.Data
 {
     public enum ColumnSortOrder { None, Ascending, Descending }
-    public enum SummaryItemType { Sum, None }
+    public enum SummaryItemType { Sum }
     public enum UnboundColumnType { Bound, Boolean }
 }

@@ -9,7 +9,6 @@ namespace MelvinixCore.Classes
         public class BranchList
         {
             public string BranchCode { get; set; }
-            public string BranchName { get; set; }
         }
 
         public static List<BranchList> GetBranchList()
@@ -17,7 +16,7 @@ namespace MelvinixCore.Classes
             using (MelvinixDataContext FDC = new MelvinixDataContext())
             {
                 return FDC.Branches.OrderBy(x => x.BranchCode)
-                    .Select(x => new BranchList { BranchCode = x.BranchCode, BranchName = x.BranchName }).ToList();
+                    .Select(x => new BranchList { BranchCode = x.BranchCode }).ToList();
             }
         }
 

@@ -89,19 +89,19 @@ namespace MelvinixPrinting.Classes
 
                 PageHeaderBand Header = new PageHeaderBand();
                 DetailBand Detail = new DetailBand();
-                AddColumn(Header, Detail, "Itemcode", "PartNumber", "{0}", 100);
-                AddColumn(Header, Detail, "Description", "Description", "{0}", 220);
-                AddColumn(Header, Detail, "Qty", "RequiredQty", "{0:N0}", 50);
-                AddColumn(Header, Detail, BO.IsWholesale ? "Exclusive Unit Price" : "Inclusive Unit Price", "UnitPrice", "{0:N2}", 90);
-                AddColumn(Header, Detail, "Discount %", "Discount", "{0:N2}", 70);
-                AddColumn(Header, Detail, "Total", "DiscountedTotal", "{0:N2}", 90);
+                AddColumn(Header, Detail, "Itemcode", "PartNumber", "{0}");
+                AddColumn(Header, Detail, "Description", "Description", "{0}");
+                AddColumn(Header, Detail, "Qty", "RequiredQty", "{0:N0}");
+                AddColumn(Header, Detail, BO.IsWholesale ? "Exclusive Unit Price" : "Inclusive Unit Price", "UnitPrice", "{0:N2}");
+                AddColumn(Header, Detail, "Discount %", "Discount", "{0:N2}");
+                AddColumn(Header, Detail, "Total", "DiscountedTotal", "{0:N2}");
 
                 ReportFooterBand Footer = new ReportFooterBand();
-                Footer.Controls.Add(new XRLabel { Text = string.Format("Sub Total: {0:N2}", BO.SubTotal), WidthF = 200 });
-                Footer.Controls.Add(new XRLabel { Text = string.Format("Discount: {0:N2}", BO.Discount), WidthF = 200 });
-                Footer.Controls.Add(new XRLabel { Text = string.Format("Exclusive: {0:N2}", BO.Exclusive), WidthF = 200 });
-                Footer.Controls.Add(new XRLabel { Text = string.Format("VAT: {0:N2}", BO.VAT), WidthF = 200 });
-                Footer.Controls.Add(new XRLabel { Text = string.Format("Inclusive: {0:N2}", BO.Inclusive), WidthF = 200 });
+                Footer.Controls.Add(new XRLabel { Text = string.Format("Sub Total: {0:N2}", BO.SubTotal) });
+                Footer.Controls.Add(new XRLabel { Text = string.Format("Discount: {0:N2}", BO.Discount) });
+                Footer.Controls.Add(new XRLabel { Text = string.Format("Exclusive: {0:N2}", BO.Exclusive) });
+                Footer.Controls.Add(new XRLabel { Text = string.Format("VAT: {0:N2}", BO.VAT) });
+                Footer.Controls.Add(new XRLabel { Text = string.Format("Inclusive: {0:N2}", BO.Inclusive) });
 
                 rpt.Bands.Add(Header);
                 rpt.Bands.Add(Detail);
@@ -115,11 +115,11 @@ namespace MelvinixPrinting.Classes
             rpt.Parameters.Add(new DevExpress.XtraReports.Parameters.Parameter { Name = Name, Description = Description, Value = Value });
         }
 
-        private static void AddColumn(PageHeaderBand Header, DetailBand Detail, string Caption, string Field, string Format, float Width)
+        internal static void AddColumn(PageHeaderBand Header, DetailBand Detail, string Caption, string Field, string Format)
         {
-            Header.Controls.Add(new XRLabel { Text = Caption, WidthF = Width });
-            XRLabel Cell = new XRLabel { WidthF = Width };
-            Cell.DataBindings.Add(new XRBinding("Text", null, Field, Format));
+            Header.Controls.Add(new XRLabel { Text = Caption });
+            XRLabel Cell = new XRLabel();
+            Cell.DataBindings.Add(new XRBinding(Field, Format));
             Detail.Controls.Add(Cell);
         }
     }
