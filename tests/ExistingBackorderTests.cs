@@ -93,8 +93,7 @@ namespace DorroNia.Tests
 
             Open("B2");
             GridView Lines = Get<GridView>(BO, "gVLineItems");
-            // The supplier is picked by name from the line's drop-down (a click selects the cell, the next edits it).
-            ClickCell(Lines, 0, Get<GridColumn>(BO, "colSupplierID"), MouseButtons.Left);
+            // The supplier is picked by name from the line's drop-down, which a click on the cell opens.
             ClickCell(Lines, 0, Get<GridColumn>(BO, "colSupplierID"), MouseButtons.Left);
             DataGridView Grid = Get<DataGridView>(Lines.GridControl, "Grid");
             ComboBox Box = (ComboBox)Grid.EditingControl;

@@ -87,18 +87,21 @@ namespace DorroNia.Tests
             // user's maximum (10%) is cut to it; the line total after discount keeps its VAT.
             int Kettle = RowOf("ITEM1");
             InventoryBackOrderLine K = (InventoryBackOrderLine)Lines.GetRow(Kettle);
-            Lines.FocusedRowHandle = Kettle;
-            Lines.SetRowCellValue(Kettle, "RequiredQty", 3d);
-            Assert.Equal((345d, 3), (K.Total.Value, K.OutstandingQty.Value));
-            Lines.SetRowCellValue(Kettle, "Discount", 50d);
-            Assert.Equal((10d, 310.5), (K.Discount.Value, K.DiscountedTotal.Value));
-            Lines.SetRowCellValue(Kettle, "UnitPrice", 230d);
-            Assert.Equal(621, K.DiscountedTotal.Value, 6);
-            Assert.Equal((900d, 60d, 111d, 951d), Totals);
+            // Each value is typed after a click on its cell, which opens the cell's editor.
+            ClickCell(Lines, Kettle, Get<GridColumn>(BO, "colQuantity"), MouseButtons.Left);
+            Type("12\t");
+            Assert.Equal((1380d, 12), (K.Total.Value, K.OutstandingQty.Value));
+            ClickCell(Lines, Kettle, Get<GridColumn>(BO, "colDiscount"), MouseButtons.Left);
+            Type("50\t");
+            Assert.Equal((10d, 1242d), (K.Discount.Value, K.DiscountedTotal.Value));
+            ClickCell(Lines, Kettle, Get<GridColumn>(BO, "colUnitPrice"), MouseButtons.Left);
+            Type("230\t");
+            Assert.Equal(2484, K.DiscountedTotal.Value, 6);
+            Assert.Equal((2700d, 240d, 354d, 2814d), Totals);
 
             Lines.PressButton(RowOf("ITEM2"), Get<GridColumn>(BO, "colDelete"));
             Assert.Equal(new[] { "ITEM1", "ITEM3", "ITEM3" }, Rows.Select(x => x.PartNumber));
-            Assert.Equal((700d, 60d, 81d, 721d), Totals);
+            Assert.Equal((2500d, 240d, 324d, 2584d), Totals);
 
             int Sent = Outbox("SmsOutbox").Length;
             Click(BO, "btnSave");
@@ -108,7 +111,7 @@ namespace DorroNia.Tests
             using (MelvinixDataContext FDC = new MelvinixDataContext())
             {
                 InventoryBackOrder Saved = FDC.InventoryBackOrders.Single();
-                Assert.Equal(("BO1000", "C001", true, 721d), (Saved.BONumber, Saved.CustomerNumber, Saved.Saved.Value, Math.Round(Saved.Inclusive.Value, 2)));
+                Assert.Equal(("BO1000", "C001", true, 2584d), (Saved.BONumber, Saved.CustomerNumber, Saved.Saved.Value, Math.Round(Saved.Inclusive.Value, 2)));
                 Assert.Equal(3, FDC.InventoryBackOrderLines.Count(x => x.BONumber == "BO1000"));
                 Assert.True(FDC.PoolNumbers.Single(x => x.Number == "BO1000").Used);
             }

@@ -147,6 +147,27 @@ namespace DorroNia.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Types the text ('\t' is Tab) into the focused control: each key's down, character and up
+        /// messages, as the message loop hands them on (dropping those for a window that has gone).</summary>
+        protected static void Type(string Text)
+        {
+            MethodInfo WndProc = typeof(Control).GetMethod("WndProc", BindingFlags.Instance | BindingFlags.NonPublic);
+            foreach (char Key in Text)
+            {
+                Control Target = Application.OpenForms.Cast<Control>().SelectMany(WithChildren).First(c => c.Focused);
+                IntPtr Code = (IntPtr)(Key == '\t' ? Keys.Tab : (Keys)char.ToUpper(Key));
+                // WM_KEYDOWN, WM_CHAR, WM_KEYUP
+                foreach (var (Msg, WParam) in new[] { (0x100, Code), (0x102, (IntPtr)Key), (0x101, Code) })
+                {
+                    if (Target.IsDisposed) break;
+                    Message M = Message.Create(Target.Handle, Msg, WParam, IntPtr.Zero);
+                    if (!Target.PreProcessMessage(ref M)) WndProc.Invoke(Target, new object[] { M });
+                }
+                Application.DoEvents();
+            }
+            IEnumerable<Control> WithChildren(Control Parent) => new[] { Parent }.Concat(Parent.Controls.Cast<Control>().SelectMany(WithChildren));
+        }
+
         /// <summary>A private field of a screen (its controls are private in the designer files).</summary>
         protected static T Get<T>(object Owner, string Field)
         {

@@ -692,6 +692,10 @@ namespace DevExpress.XtraGrid.Views.Grid
             var me = new MouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
             if (gc != null) RowCellClick?.Invoke(this, new RowCellClickEventArgs(me, handle));
             RowClick?.Invoke(this, new RowClickEventArgs(me, handle));
+            // As in the real grid, a click on an editable cell opens its editor (CellBeginEdit refuses the others).
+            var cell = gc != null ? dgv[e.ColumnIndex, e.RowIndex] : null;
+            if (e.Button == MouseButtons.Left && handle >= 0 && cell != null && cell == dgv.CurrentCell && cell.EditType != null && !dgv.IsCurrentCellInEditMode)
+                dgv.BeginEdit(true);
             // Pressed once the grid is done with the click, as the button's handler may remove the row.
             if (e.Button == MouseButtons.Left && handle >= 0 && gc != null && dgv.Columns[e.ColumnIndex] is DataGridViewButtonColumn)
                 dgv.BeginInvoke(new Action(() => PressButton(handle, gc)));
