@@ -140,7 +140,7 @@ namespace DorroNia
             public string OrderUser { get; set; }
             public bool Completed { get; set; }
             public bool Closed { get; set; }
-            public DateTime ClosedDate { get; set; }
+            public DateTime? ClosedDate { get; set; }
             public bool Cancelled { get; set; }
             public double Inclusive { get; set; }
             public DateTime RequiredDate { get; set; }
@@ -241,15 +241,15 @@ namespace DorroNia
                  on BOH.BONumber equals BOL.BONumber
                  select new BOFilteredList
                  {
-                    // These casts from nullable columns need BODate, ClosedDate, Completed,
-                    // Inclusive and RequiredDate to hold values for every returned header. A null
-                    // in any of them makes the query throw.
+                    // These casts from nullable columns need BODate, Completed, Inclusive and
+                    // RequiredDate to hold values for every returned header. A null in any of them
+                    // makes the query throw. ClosedDate stays empty for an open header.
                     BODate = (DateTime)BOH.BODate,
                     BONumber = BOH.BONumber,
                     BranchCode = BOH.BranchCode,
                     Cancelled = BOH.Cancelled,
                     Closed = BOH.Closed,
-                    ClosedDate = (DateTime)BOH.ClosedDate,
+                    ClosedDate = BOH.ClosedDate,
                     Completed = (bool)BOH.Completed,
                     CustomerName = BOH.CustomerName,
                     CustomerNumber = BOH.CustomerNumber,
@@ -324,9 +324,10 @@ namespace DorroNia
                         else
                         {
                             OrderHeader OH = new OrderHeader();
-                            // The line's PONumber is expected to match an existing order header,
-                            // because its supplier number is copied onto the line.
+                            // The line's supplier number is copied from the order header that its
+                            // PONumber names; a line whose PONumber matches no header is left as it is.
                             OH = FDC.OrderHeaders.Where(x => x.OrderNumber == item.PONumber).FirstOrDefault();
+                            if (OH == null) continue;
 
                             item.OrderPlaced = true;
                             item.SupplierID = OH.SupplierNumber;

@@ -251,12 +251,14 @@ namespace DorroNia
 
         /// <summary>
         /// Runs on the UI thread. It re-enables the button and rebinds the grid whether the load
-        /// succeeded or failed; on failure the grid shows whatever BOList held before.
+        /// succeeded or failed; on failure the error is shown and the grid shows an empty list.
         /// </summary>
         private void bgwLoadReport_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
         {
             btnProcess.Enabled = true;
             pgpProcessing.Visible = false;
+            if (e.Error != null)
+                XtraMessageBox.Show((e.Error.InnerException ?? e.Error).Message, "Backorders", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
             bsBOFilteredList.DataSource = BOList;
         }

@@ -588,8 +588,11 @@ namespace DorroNia
                     // written above.
                     btnProcess_Click(null, null);
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    gvItemsToOrder.EndUpdate();
+                    DevExpress.XtraEditors.XtraMessageBox.Show((ex.InnerException ?? ex).Message, "Purchase Order",
+                                MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
 
 

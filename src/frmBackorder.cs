@@ -200,11 +200,11 @@ namespace DorroNia
                     BOH.Address3 = ThisCust.Address3 == null ? "NA" : ThisCust.Address3;
                     BOH.Address4 = ThisCust.Address4 == null ? "NA" : ThisCust.Address4;
                     BOH.AddressCode = ThisCust.AddressCode == null ? "NA" : ThisCust.AddressCode;
-                    // IsWholesale and Vatable are nullable; .Value throws if the customer record
-                    // leaves them null.
-                    BOH.IsWholesale = ThisCust.IsWholesale.Value;
-                    BOH.ChargeVAT = ThisCust.Vatable.Value;
-                    IsWholesale = ThisCust.IsWholesale.Value;
+                    // IsWholesale and Vatable are nullable; a customer record that leaves them
+                    // null keeps the new order's defaults, retail and charged VAT.
+                    BOH.IsWholesale = ThisCust.IsWholesale ?? false;
+                    BOH.ChargeVAT = ThisCust.Vatable ?? true;
+                    IsWholesale = BOH.IsWholesale;
                     CustomerLoaded = true;
                 }
 
@@ -221,7 +221,7 @@ namespace DorroNia
             }
             catch (Exception ex)
             {
-
+                XtraMessageBox.Show((ex.InnerException ?? ex).Message, "Backorder", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -261,7 +261,7 @@ namespace DorroNia
             }
             catch (Exception ex)
             {
-
+                XtraMessageBox.Show((ex.InnerException ?? ex).Message, "Backorder", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
@@ -314,9 +314,9 @@ namespace DorroNia
                     BOH.Address3 = ThisCust.Address3 == null ? "NA" : ThisCust.Address3;
                     BOH.Address4 = ThisCust.Address4 == null ? "NA" : ThisCust.Address4;
                     BOH.AddressCode = ThisCust.AddressCode == null ? "NA" : ThisCust.AddressCode;
-                    BOH.IsWholesale = ThisCust.IsWholesale.Value;
-                    BOH.ChargeVAT = ThisCust.Vatable.Value;
-                    IsWholesale = ThisCust.IsWholesale.Value;
+                    BOH.IsWholesale = ThisCust.IsWholesale ?? false;
+                    BOH.ChargeVAT = ThisCust.Vatable ?? true;
+                    IsWholesale = BOH.IsWholesale;
                     LoadScanLine();
                 }
                 else
@@ -439,9 +439,8 @@ namespace DorroNia
 
             btnAnalize.Visible = IsNewBO == true ? false : true;
 
-            // This assignment runs last, so the final visibility of Place Order depends only on
-            // the PurchaseOrderNew right.
-            btnPlaceOrder.Visible = PubClass.PurchaseOrderNew == true? true : false;
+            // Without the PurchaseOrderNew right Place Order is hidden whatever the order's state.
+            if (PubClass.PurchaseOrderNew != true) btnPlaceOrder.Visible = false;
 
             btnTask.Visible = IsNewBO == true ? false : true; ;
         }
@@ -828,6 +827,9 @@ namespace DorroNia
                     }
                     FDB.SubmitChanges();
                     FDB.GetChangeSet();
+                    // Stored now: a later failure (the customer text, say) must not let Close
+                    // hand the number back and delete the order.
+                    IsSaved = true;
                     if (IsNewBO == true)
                     {
                         // The pool number is marked used only after SubmitChanges succeeds. If the
@@ -854,7 +856,7 @@ namespace DorroNia
             }
             catch (Exception ex)
             {
-
+                XtraMessageBox.Show((ex.InnerException ?? ex).Message, "Backorder", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
 
         }
@@ -1120,7 +1122,7 @@ namespace DorroNia
                 if (response == System.Windows.Forms.DialogResult.Yes)
                 {
                     InventoryBackOrderLine BOLine = (InventoryBackOrderLine)bsInventoryBackOrderLine.Current;
-                    InventoryBackOrderLine SL = bsInventoryBackOrderLine.List.OfType<InventoryBackOrderLine>().ToList().Find(x => x.PartNumber.Trim() == BOLine.PartNumber.Trim());
+                    InventoryBackOrderLine SL = bsInventoryBackOrderLine.List.OfType<InventoryBackOrderLine>().ToList().Find(x => x == BOLine);
                     int Position = bsInventoryBackOrderLine.IndexOf(SL);
                     bsInventoryBackOrderLine.RemoveAt(Position);
                     CalcTotals();

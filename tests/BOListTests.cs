@@ -62,6 +62,18 @@ namespace DorroNia.Tests
             Get<LookUpEdit>(Screen, "luUserList").EditValue = "CLERK";
             Click(Screen, "btnProcess");
             Assert.Equal(new[] { "B2" }, Listed());
+
+            // A list that fails to load (here a backorder with no required date) says so.
+            AddBO("B4", Month, Lines: Line("ITEM1", 1));
+            using (MelvinixDataLib.MelvinixDataContext FDC = new MelvinixDataLib.MelvinixDataContext())
+            {
+                FDC.InventoryBackOrders.Single(x => x.BONumber == "B4").RequiredDate = null;
+                FDC.SubmitChanges();
+            }
+            Get<CheckEdit>(Screen, "chkSBSalesPAll").Checked = true;
+            Click(Screen, "btnProcess");
+            Assert.Empty(Listed());
+            Assert.Single(Messages);
         }
 
         [Fact]

@@ -125,6 +125,13 @@ namespace DorroNia.Tests
                 Assert.Equal(2, FDC.OrderLineBOs.Count(x => x.BONumber == "B1"));
             }
             Assert.False(clsBackorders.IsAllItemsNotOrdered("B1"));
+
+            // A line whose purchase order number names no order header is left as it is.
+            InventoryBackOrderLine L3 = Line("ITEM2", 1);
+            L3.PONumber = "";
+            AddBO("B2", Day, Lines: L3);
+            clsBackorders.AnalizeBO("B2");
+            Assert.True(clsBackorders.IsAllItemsNotOrdered("B2"));
         }
 
         [Fact]

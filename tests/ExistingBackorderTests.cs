@@ -54,17 +54,24 @@ namespace DorroNia.Tests
             AddBO("B2", Day, Closed: true, Lines: Received("ITEM1", 1));
             AddBO("B3", Day, Cancelled: true, Closed: true, Lines: Line("ITEM1", 1));
             AddBO("B4", Day, Completed: true, Lines: Received("ITEM1", 1, Invoice: "INV1"));
+            InventoryBackOrderLine NoQty = Line("ITEM1", 1);
+            NoQty.ReceivedQty = null;
+            AddBO("B5", Day, Lines: NoQty);
 
             Open("B1");
-            Assert.Equal(("SAVED", false, true, false, false, true), (Status, Shown("btnSave"), Shown("btnCancelBackorder"), Shown("btnCloseBackorder"), Shown("btnCreateInvoice"), Shown("btnUpdate")));
+            Assert.Equal(("SAVED", false, true, false, false, true, true), (Status, Shown("btnSave"), Shown("btnCancelBackorder"), Shown("btnCloseBackorder"), Shown("btnCreateInvoice"), Shown("btnUpdate"), Shown("btnPlaceOrder")));
             Assert.Equal("B1", Get<TextEdit>(BO, "textEdit11").Text);
             Assert.Single(Get<BindingSource>(BO, "bsInventoryBackOrderLine").List);
             Open("B2");
             Assert.Equal(("CLOSED", false, true, true), (Status, Shown("btnCancelBackorder"), Shown("btnCreateInvoice"), Get<GridView>(BO, "gVLineItems").OptionsBehavior.ReadOnly));
             Open("B3");
-            Assert.Equal(("CANCELLED", false, false), (Status, Shown("btnCancelBackorder"), Shown("btnCreateInvoice")));
+            Assert.Equal(("CANCELLED", false, false, false), (Status, Shown("btnCancelBackorder"), Shown("btnCreateInvoice"), Shown("btnPlaceOrder")));
             Open("B4");
             Assert.Equal((true, false, true), (Shown("btnCloseBackorder"), Shown("btnCreateInvoice"), Get<CheckEdit>(BO, "chkAllInvoiced").Checked));
+            // A backorder that cannot be loaded (a line with no received quantity) says so.
+            Assert.Empty(Messages);
+            Open("B5");
+            Assert.Single(Messages);
         }
 
         [Fact]

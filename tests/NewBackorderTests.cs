@@ -141,8 +141,16 @@ namespace DorroNia.Tests
             ClickCell(Lines, RowOf("ITEM3-R"), Get<GridColumn>(BO, "colDelete"), MouseButtons.Left);
             Click(BO, "btnSave");
 
+            // Of two lines of one item (two aliases), the one clicked.
+            OpenFor("C001");
+            Scan("ITEM3-R");
+            Scan("ITEM3-B");
+            ClickCell(Lines, RowOf("ITEM3-B"), Get<GridColumn>(BO, "colDelete"), MouseButtons.Left);
+            Click(BO, "btnSave");
+
             using (MelvinixDataContext FDC = new MelvinixDataContext())
-                Assert.Equal(new[] { "BO1000/ITEM1", "BO1001/ITEM1" }, FDC.InventoryBackOrderLines.AsEnumerable().Select(x => x.BONumber + "/" + x.PartNumber).OrderBy(x => x));
+                Assert.Equal(new[] { "BO1000/ITEM1", "BO1001/ITEM1", "BO1002/ITEM3-R" },
+                    FDC.InventoryBackOrderLines.AsEnumerable().Select(x => x.BONumber + "/" + (x.IsAlias ? x.AliasItemcode : x.PartNumber)).OrderBy(x => x));
         }
 
         [Fact]
@@ -154,6 +162,26 @@ namespace DorroNia.Tests
             Scan("ITEM1");
             // Wholesale prices exclude VAT, which is added on top for a VAT customer.
             Assert.Equal((100d, 0d, 15d, 115d), Totals);
+
+            // A customer whose wholesale and VAT flags are not set is a retail one charged VAT,
+            // opened for or picked.
+            using (MelvinixDataContext FDC = new MelvinixDataContext())
+            {
+                Customer C = FDC.Customers.Single(x => x.CustomerNumber == "C002");
+                C.IsWholesale = C.Vatable = null;
+                FDC.SubmitChanges();
+            }
+            OpenFor("C002");
+            Scan("ITEM1");
+            Assert.Equal(("RETAIL", (100d, 0d, 15d, 115d)), (Get<LabelControl>(BO, "lblRetail").Text, Totals));
+            OnDialog<frmMaintain>(d =>
+            {
+                d.gvCustomers.FocusedRowHandle = Enumerable.Range(0, 3).Single(i => ((Customer)d.gvCustomers.GetRow(i)).CustomerNumber == "C002");
+                d.btnOK.PerformClick();
+            });
+            Click(BO, "btnSearchCust");
+            Assert.Equal((false, true), (Header.IsWholesale, Header.ChargeVAT.Value));
+            Assert.Empty(Messages);
         }
 
         [Fact]
@@ -186,6 +214,21 @@ namespace DorroNia.Tests
             Assert.Equal("BO1000", NumberPool.GetNextItemNumber(NumberPool.NumberType.BackOrder, null).Split(',')[0]);
             using (MelvinixDataContext FDC = new MelvinixDataContext())
                 Assert.Empty(FDC.InventoryBackOrders);
+
+            // Saved, but the text to the customer fails (no cell number on record): the error is
+            // shown, and Close keeps the stored backorder.
+            using (MelvinixDataContext FDC = new MelvinixDataContext())
+            {
+                FDC.Customers.Single(x => x.CustomerNumber == "C003").Cell = null;
+                FDC.SubmitChanges();
+            }
+            OpenFor("C003");
+            Scan("ITEM1");
+            Click(BO, "btnSave");
+            Assert.Equal("No cell number to send the message to.", Messages.Last());
+            Click(BO, "btnClose");
+            using (MelvinixDataContext FDC = new MelvinixDataContext())
+                Assert.Equal("BO1001", FDC.InventoryBackOrders.Single().BONumber);
         }
     }
 }

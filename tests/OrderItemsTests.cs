@@ -135,6 +135,16 @@ namespace DorroNia.Tests
                 Assert.True(FDC.PoolNumbers.Single(x => x.Number == "PO1000").Used);
             }
             Assert.Equal(new Dictionary<string, string> { { "Bolt Traders", "B1/ITEM3-R" } }, Groups());
+
+            // A supplier that is not on file: no order, a message, and the grid still follows a reload.
+            AddBO("B3", DateTime.Today, Lines: Line("ITEM1", 1, Supplier: "OLD9"));
+            Load();
+            int Before = Messages.Count;
+            Choose(GroupOf(""), "Create Order");
+            Assert.Equal(Before + 2, Messages.Count);
+            AddBO("B4", DateTime.Today, Lines: Line("ITEM3", 1, Supplier: "SUP2"));
+            Load();
+            Assert.Equal(new Dictionary<string, string> { { "", "B3/ITEM1" }, { "Bolt Traders", "B1/ITEM3-R B4/ITEM3" } }, Groups());
         }
     }
 }

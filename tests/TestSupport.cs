@@ -75,7 +75,7 @@ namespace DorroNia.Tests
             {
                 InventoryBackOrder BO = new InventoryBackOrder
                 {
-                    BONumber = Number, OrderNumber = "None", BODate = BODate, RequiredDate = BODate.AddDays(14), ClosedDate = BODate,
+                    BONumber = Number, OrderNumber = "None", BODate = BODate, RequiredDate = BODate.AddDays(14), ClosedDate = Closed ? BODate : (DateTime?)null,
                     CustomerNumber = Customer, CustomerName = "Mr J Smith", OrderUser = User, Completed = Completed, Closed = Closed,
                     Cancelled = Cancelled, CancelledBy = "", Inclusive = 0, SubTotal = 0, Discount = 0, Exclusive = 0, VAT = 0,
                     IsWholesale = false, ChargeVAT = true, BranchCode = "NA", Saved = true, Notes = ""

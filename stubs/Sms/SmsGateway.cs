@@ -21,6 +21,8 @@ namespace SmsGatewayStandIn
         /// <summary>Takes one message for one number and returns the gateway's message id.</summary>
         public string Send(string sender, string number, string message, string user)
         {
+            // A gateway takes no message without a number to send it to.
+            if (string.IsNullOrEmpty(number)) throw new ArgumentException("No cell number to send the message to.");
             string Outbox = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, ConfigurationManager.AppSettings["SmsOutbox"]);
             Directory.CreateDirectory(Outbox);
             string Id = DateTime.Now.ToString("yyyyMMddHHmmssfff") + "-" + Guid.NewGuid().ToString("N").Substring(0, 8);
