@@ -33,6 +33,17 @@ namespace DorroNia.Tests
             Application.DoEvents();
         }
 
+        /// <summary>Picks the customer in the dialog that the customer button opens.</summary>
+        private void PickCustomer(string Number)
+        {
+            OnDialog<frmMaintain>(d =>
+            {
+                d.gvCustomers.FocusedRowHandle = Enumerable.Range(0, 3).Single(i => ((Customer)d.gvCustomers.GetRow(i)).CustomerNumber == Number);
+                d.btnOK.PerformClick();
+            });
+            Click(BO, "btnSearchCust");
+        }
+
         private void Scan(string Code)
         {
             ctrlItemScanLine ISL = Get<ctrlItemScanLine>(BO, "ISL");
@@ -58,12 +69,7 @@ namespace DorroNia.Tests
         {
             OpenNew();
             Assert.Equal("OPEN", Get<LabelControl>(BO, "lblOpen").Text);
-            OnDialog<frmMaintain>(d =>
-            {
-                d.gvCustomers.FocusedRowHandle = Enumerable.Range(0, 3).Single(i => ((Customer)d.gvCustomers.GetRow(i)).CustomerNumber == "C001");
-                d.btnOK.PerformClick();
-            });
-            Click(BO, "btnSearchCust");
+            PickCustomer("C001");
             Assert.Equal("Mr J Smith", Get<TextEdit>(BO, "textEdit6").Text);
 
             Scan("ITEM1");
@@ -174,12 +180,7 @@ namespace DorroNia.Tests
             OpenFor("C002");
             Scan("ITEM1");
             Assert.Equal(("RETAIL", (100d, 0d, 15d, 115d)), (Get<LabelControl>(BO, "lblRetail").Text, Totals));
-            OnDialog<frmMaintain>(d =>
-            {
-                d.gvCustomers.FocusedRowHandle = Enumerable.Range(0, 3).Single(i => ((Customer)d.gvCustomers.GetRow(i)).CustomerNumber == "C002");
-                d.btnOK.PerformClick();
-            });
-            Click(BO, "btnSearchCust");
+            PickCustomer("C002");
             Assert.Equal((false, true), (Header.IsWholesale, Header.ChargeVAT.Value));
             Assert.Empty(Messages);
         }
