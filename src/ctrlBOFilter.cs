@@ -295,11 +295,11 @@ namespace DorroNia
         {
             // Reads the customer number of the selected row, even though the button sits in the
             // customer-name column.
-            object BoNumberObj = gvBOList.GetRowCellValue(SelectedRow, "CustomerNumber");
+            object CustNumberObj = gvBOList.GetRowCellValue(SelectedRow, "CustomerNumber");
 
             frmViewProfile frm = new frmViewProfile();
             frm.IsCustomer = true;
-            frm.CustNumber = BoNumberObj.ToString();
+            frm.CustNumber = CustNumberObj.ToString();
             frm.Show();
         }
 

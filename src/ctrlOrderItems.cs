@@ -227,11 +227,11 @@ namespace DorroNia
             // open.
             if (SelectedRow < 0) return;
 
-            object SuppCode = gvItemsToOrder.GetRowCellValue(SelectedRow, "BONumber");
-            if (SuppCode == null) return;
+            object BoNumberObj = gvItemsToOrder.GetRowCellValue(SelectedRow, "BONumber");
+            if (BoNumberObj == null) return;
 
             DorroNia.frmBackorder frm = new DorroNia.frmBackorder();
-            frm.BONumber = SuppCode.ToString();
+            frm.BONumber = BoNumberObj.ToString();
             frm.IsFromCust = false;
             frm.IsNewBO = false;
             frm.Show();
@@ -424,22 +424,22 @@ namespace DorroNia
 
                     foreach (clsBackorders.BOItemToOrder item in oLst)
                     {
-                        InventoryBackOrderLine Lines = new InventoryBackOrderLine();
+                        InventoryBackOrderLine BOLine = new InventoryBackOrderLine();
                         if (item.IsAlias)
                         {
                             // Alias items are matched on AliasItemcode and all other items on
                             // PartNumber. The result is null when no line matches, and that null
                             // is still added to boLines.
-                            Lines = FDB.InventoryBackOrderLines.Where(x => x.BONumber == item.BONumber
+                            BOLine = FDB.InventoryBackOrderLines.Where(x => x.BONumber == item.BONumber
                                 && x.AliasItemcode == item.AliasItemcode).FirstOrDefault();
                         }
                         else
                         {
-                            Lines = FDB.InventoryBackOrderLines.Where(x => x.BONumber == item.BONumber
+                            BOLine = FDB.InventoryBackOrderLines.Where(x => x.BONumber == item.BONumber
                                 && x.PartNumber == item.Itemcode).FirstOrDefault();
                         }
 
-                        boLines.Add(Lines);
+                        boLines.Add(BOLine);
                     }
 
                     OList = new List<clsBackorders.OrderList>();
@@ -449,33 +449,33 @@ namespace DorroNia
                     UserID = PubClass.PUserID;
                     DefaultWarehouse = PubClass.PMyDefaultWH;
 
-                    List<OrderLines> oRder = new List<OrderLines>();
-                    oRder.Clear();
+                    List<OrderLines> POLines = new List<OrderLines>();
+                    POLines.Clear();
 
                     foreach (clsBackorders.OrderList item in OList)
                     {
-                        OrderLines rdr = new OrderLines();
-                        rdr.Itemcode = item.Itemcode;
-                        rdr.Description = item.Description;
+                        OrderLines POLine = new OrderLines();
+                        POLine.Itemcode = item.Itemcode;
+                        POLine.Description = item.Description;
 
                         // Quantities are rounded to whole units with Math.Round's default banker's
                         // rounding, so 2.5 becomes 2, 3.5 becomes 4 and 2.4 becomes 2.
-                        rdr.Quantity = Math.Round(Convert.ToDouble(item.Quantity), 0);
+                        POLine.Quantity = Math.Round(Convert.ToDouble(item.Quantity), 0);
 
-                        rdr.Price = Convert.ToDouble(InventoryDLLINQ.GetLastReceivedCostInventory(item.Itemcode));
+                        POLine.Price = Convert.ToDouble(InventoryDLLINQ.GetLastReceivedCostInventory(item.Itemcode));
                         // The line total uses the rounded quantity and the last received cost, for
                         // example 3 × 12.50 = 37.50. These line totals are summed into TotalExcl
                         // below.
-                        rdr.RTotal = Convert.ToDouble(rdr.Quantity * rdr.Price);
-                        rdr.WareHouse = item.WareHouse;
-                        rdr.InvType = item.InventoryType;
+                        POLine.RTotal = Convert.ToDouble(POLine.Quantity * POLine.Price);
+                        POLine.WareHouse = item.WareHouse;
+                        POLine.InvType = item.InventoryType;
 
-                        rdr.AliasItemcode = item.AliasItemcode;
-                        rdr.Colour = item.Colour;
-                        rdr.Size = item.Size;
-                        rdr.IsAlias = item.IsAlias;
+                        POLine.AliasItemcode = item.AliasItemcode;
+                        POLine.Colour = item.Colour;
+                        POLine.Size = item.Size;
+                        POLine.IsAlias = item.IsAlias;
 
-                        oRder.Add(rdr);
+                        POLines.Add(POLine);
                     }
 
                     Thread.Sleep(500);
@@ -488,14 +488,14 @@ namespace DorroNia
                     // comma, so the text before the comma becomes the order number and the text
                     // after it becomes the pool field. For example, "A,7" gives OrderNumber "A"
                     // and PoolField 7.
-                    String[] s = OrderNumber.Split(new char[] { ',' });
-                    OrderNumber = s[0].ToString();
-                    PoolField = Convert.ToInt32(s[1].ToString());
+                    String[] Num = OrderNumber.Split(new char[] { ',' });
+                    OrderNumber = Num[0].ToString();
+                    PoolField = Convert.ToInt32(Num[1].ToString());
 
                     decimal VAT = 15;
                     double TotalVAT = 0.00;
 
-                    TotalExcl = Convert.ToDouble(oRder.Sum(x => x.RTotal));
+                    TotalExcl = Convert.ToDouble(POLines.Sum(x => x.RTotal));
                     // VAT is a flat 15% of the exclusive total and applies only when the supplier
                     // is vatable. For example, 200.00 exclusive gives 30.00 VAT and 230.00
                     // inclusive, while a non-vatable supplier gives 0.00 VAT and 200.00 inclusive.
@@ -517,26 +517,26 @@ namespace DorroNia
                     // Every order line carries the same reference, built from the distinct
                     // backorder numbers with a space after each. For example, "B1" and "B2" give
                     // "B1 B2 ".
-                    string cl = string.Empty;
-                    foreach (string s2 in BONumbers)
+                    string Reference = string.Empty;
+                    foreach (string Number in BONumbers)
                     {
-                        cl = cl + s2 + " ";
+                        Reference = Reference + Number + " ";
                     }
 
-                    foreach (OrderLines dtl in oRder)
+                    foreach (OrderLines POLine in POLines)
                     {
-                        decimal TaxPerc = InventoryDLLINQ.GetItemTAXPercentage(dtl.Itemcode, MyTaxTypes);
+                        decimal TaxPerc = InventoryDLLINQ.GetItemTAXPercentage(POLine.Itemcode, MyTaxTypes);
 
-                        TransactionsDLLinq.InsertPurchaseOrderLine(OrderNumber, dtl.Itemcode, dtl.Description, dtl.Quantity, 0,
-                                                    0, dtl.Price, dtl.RTotal, 0, dtl.WareHouse, dtl.InvType,
-                                                    dtl.Quantity, cl, Convert.ToDouble(TaxPerc), dtl.IsAlias, dtl.Colour, dtl.Size, dtl.AliasItemcode);
+                        TransactionsDLLinq.InsertPurchaseOrderLine(OrderNumber, POLine.Itemcode, POLine.Description, POLine.Quantity, 0,
+                                                    0, POLine.Price, POLine.RTotal, 0, POLine.WareHouse, POLine.InvType,
+                                                    POLine.Quantity, Reference, Convert.ToDouble(TaxPerc), POLine.IsAlias, POLine.Colour, POLine.Size, POLine.AliasItemcode);
 
                         // The warehouse on-order quantity is raised first. The next call then
                         // works from the warehouse figures, so the two calls must stay in this
                         // order.
-                        InventoryDL.UpdateInventoryWarehouseOOQty(dtl.Itemcode, dtl.Quantity, dtl.WareHouse, "+");
+                        InventoryDL.UpdateInventoryWarehouseOOQty(POLine.Itemcode, POLine.Quantity, POLine.WareHouse, "+");
 
-                        InventoryDL.UpdateInventoryOOQtyFromWarehouse(dtl.Itemcode);
+                        InventoryDL.UpdateInventoryOOQtyFromWarehouse(POLine.Itemcode);
                     }
 
                     foreach (clsBackorders.BOItemToOrder item in oLst)

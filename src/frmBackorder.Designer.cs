@@ -1413,7 +1413,7 @@ namespace DorroNia
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Backorder";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmBackorder_FormClosing);
-            this.Load += new System.EventHandler(this.frmBackOrder_Load);
+            this.Load += new System.EventHandler(this.frmBackorder_Load);
             ((System.ComponentModel.ISupportInitialize)(this.bbtnViewItem)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.bsInventoryBackOrder)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.panelControl2)).EndInit();

@@ -59,10 +59,10 @@ namespace DorroNia
             Cancelled
         }
         bool CustomerLoaded = false;
-        bool IsClosingBO = false;
+        bool IsAddingLine = false;
         bool AllowDeleted = false;
-        bool AllOrdersNotPlace = true;
-        bool AllItemsNotOrdererd = true;
+        bool NotAllOrdersPlaced = true;
+        bool NotAllItemsOrdered = true;
         public double iInvoiceMax; //Percentage Max Allowed Discount
         public bool ClosedByButon = false;
         #endregion Variables and Objects
@@ -80,7 +80,7 @@ namespace DorroNia
         }
 
 
-        private void frmBackOrder_Load(object sender, EventArgs e)
+        private void frmBackorder_Load(object sender, EventArgs e)
         {
             FDB = new MelvinixDataContext();
             SupList = new List<SuppNameList>();
@@ -418,13 +418,13 @@ namespace DorroNia
             btnCloseBackorder.Visible = (BOH.Closed == true ? false : (BOH.Completed.Value == true ? true : (IsNewBO == true ? false : false)));
             // Any() on an empty line list is false, so an order with no lines shows "All Orders
             // Created" and "All Ordered" as checked.
-            AllOrdersNotPlace = BOLines.Any(x => x.OrderPlaced == false);
-            chkOrdersPlaced.Checked = IsNewBO == true ? false : AllOrdersNotPlace == true ? false : true;
-            AllItemsNotOrdererd = BOLines.Any(x => x.Ordered == false);
-            chkAllOrdered.Checked = IsNewBO == true ? false : AllItemsNotOrdererd == true ? false : true;
+            NotAllOrdersPlaced = BOLines.Any(x => x.OrderPlaced == false);
+            chkOrdersPlaced.Checked = IsNewBO == true ? false : NotAllOrdersPlaced == true ? false : true;
+            NotAllItemsOrdered = BOLines.Any(x => x.Ordered == false);
+            chkAllOrdered.Checked = IsNewBO == true ? false : NotAllItemsOrdered == true ? false : true;
 
             chkSaved.Checked = IsNewBO == true ? false : IsSaved == true ? true : false;
-            btnPlaceOrder.Visible =  BOH.Cancelled == true ? false : IsNewBO == true ? false : AllOrdersNotPlace == true ? true : false ;
+            btnPlaceOrder.Visible =  BOH.Cancelled == true ? false : IsNewBO == true ? false : NotAllOrdersPlaced == true ? true : false ;
             // Within three months of BODate, or when already cancelled, the button is hidden for
             // cancelled, closed or completed orders and shown otherwise. Orders older than three
             // months that are not cancelled always show it.
@@ -501,7 +501,7 @@ namespace DorroNia
         {
             bool Result = false;
             double ReqTotal = 0;
-            double RecTotal = 0;
+            double InvTotal = 0;
             if (IsNewBO)
             {
                 Result = false;
@@ -510,10 +510,10 @@ namespace DorroNia
             foreach (InventoryBackOrderLine Line in BOLines)
             {
                 ReqTotal = ReqTotal + Line.RequiredQty.Value;
-                RecTotal = RecTotal + Line.InvoiceQty.Value;
+                InvTotal = InvTotal + Line.InvoiceQty.Value;
             }
 
-            if (ReqTotal == RecTotal)
+            if (ReqTotal == InvTotal)
             {
                 Result = true;
             }
@@ -575,12 +575,12 @@ namespace DorroNia
             // picker is not confirmed with OK, the line keeps "0".
             if (InventoryDLLINQ.GetItemSupplier(Line.ItemCode) == "0")
             {
-                frmSelectSupplier srFrom = new frmSelectSupplier();
-                srFrom.ShowDialog();
+                frmSelectSupplier fSuppSelect = new frmSelectSupplier();
+                fSuppSelect.ShowDialog();
 
-                if (srFrom.DialogResult == DialogResult.OK)
+                if (fSuppSelect.DialogResult == DialogResult.OK)
                 {
-                    Supp = srFrom.SelectedSupplier;
+                    Supp = fSuppSelect.SelectedSupplier;
                 }
             }
             else
@@ -591,7 +591,7 @@ namespace DorroNia
             // While this flag is true, CurrencyManager_ItemChanged skips CalcTotals, so the totals
             // are not recalculated for every field set on a half-built line. A single CalcTotals
             // runs at the end instead.
-            IsClosingBO = true;
+            IsAddingLine = true;
             // Items whose stock does not tally and that are not aliases always get a new line and
             // are never merged with an existing one.
             if (Line.NotTally == true && Line.IsAlias == false)
@@ -648,10 +648,10 @@ namespace DorroNia
                         Result = bsInventoryBackOrderLine.List.OfType<InventoryBackOrderLine>().ToList().Find(f => f.PartNumber == Line.ItemCode);
                     }
 
-                    int v = bsInventoryBackOrderLine.IndexOf(Result);
-                    if (v > -1)
+                    int Position = bsInventoryBackOrderLine.IndexOf(Result);
+                    if (Position > -1)
                     {
-                        bsInventoryBackOrderLine.Position = v;
+                        bsInventoryBackOrderLine.Position = Position;
                         BOLine = new InventoryBackOrderLine();
                         BOLine = (InventoryBackOrderLine)bsInventoryBackOrderLine.Current;
                         BOLine.RequiredQty = BOLine.RequiredQty + 1;
@@ -719,7 +719,7 @@ namespace DorroNia
                     }
                 }
             }
-            IsClosingBO = false;
+            IsAddingLine = false;
             CalcTotals();
         }
 
@@ -742,10 +742,10 @@ namespace DorroNia
                     object Result = new object();
                     Result = bsInventoryBackOrderLine.List.OfType<InventoryBackOrderLine>().ToList().Find(f => f.AliasItemcode == item.Alias);
 
-                    int v = bsInventoryBackOrderLine.IndexOf(Result);
-                    if (v > -1)
+                    int Position = bsInventoryBackOrderLine.IndexOf(Result);
+                    if (Position > -1)
                     {
-                        bsInventoryBackOrderLine.Position = v;
+                        bsInventoryBackOrderLine.Position = Position;
                         BOLine = new InventoryBackOrderLine();
                         BOLine = (InventoryBackOrderLine)bsInventoryBackOrderLine.Current;
                         BOLine.RequiredQty = BOLine.RequiredQty + 1;
@@ -909,7 +909,7 @@ namespace DorroNia
             // are skipped.
             if (IsNewBO == true)
             {
-                if (IsClosingBO == false)
+                if (IsAddingLine == false)
                 {
                     CalcTotals();
                 }
@@ -919,7 +919,7 @@ namespace DorroNia
         private void CalcTotals()
         {
             // Get current list as a list
-            List<InventoryBackOrderLine> lInvLines = bsInventoryBackOrderLine.List.OfType<InventoryBackOrderLine>().ToList();
+            List<InventoryBackOrderLine> lBOLines = bsInventoryBackOrderLine.List.OfType<InventoryBackOrderLine>().ToList();
             double Subtotal = 0;
             double VATAmount = 0;
             double VATAmountT = 0;
@@ -931,33 +931,33 @@ namespace DorroNia
             bool VatCharge = BOH.ChargeVAT.Value;
 
             //Add up to create total
-            foreach (InventoryBackOrderLine r in lInvLines)
+            foreach (InventoryBackOrderLine r in lBOLines)
             {
                 // Wholesale prices are treated as VAT-exclusive and retail prices as
                 // VAT-inclusive. Retail example: unit 115, qty 2, tax 15%, discount 10%. The gross
                 // is 230, the exclusive amount 200, 180 after discount, so DiscountedTotal is 207.
-                double UnitPrice = Convert.ToDouble(r.UnitPrice) * Convert.ToDouble(r.RequiredQty);
+                double LineTotal = Convert.ToDouble(r.UnitPrice) * Convert.ToDouble(r.RequiredQty);
                 double TaxPercentage = Convert.ToDouble(InventoryDLLINQ.GetItemTAXPercentage(r.PartNumber, TaxTypeList));
                 double DiscountPer = Convert.ToDouble(r.Discount);
 
+                double ExclusiveTotal = 0;
                 double DiscountedTotal = 0;
-                double Total = 0;
                 double RealTotal = Convert.ToDouble(r.UnitPrice) * Convert.ToDouble(r.RequiredQty);
                 double RealDiscount = Convert.ToDouble(r.Discount);
                 if (BOH.IsWholesale == true)
                 {
                     //Exclusive
-                    DiscountedTotal = UnitPrice;
-                    Total = DiscountedTotal - (DiscountedTotal * DiscountPer / 100);
+                    ExclusiveTotal = LineTotal;
+                    DiscountedTotal = ExclusiveTotal - (ExclusiveTotal * DiscountPer / 100);
 
                 }
                 else
                 {
                     //Inclusive
-                    DiscountedTotal = TaxPercentage > 0 ? (UnitPrice / ((TaxPercentage / 100) + 1)) : UnitPrice;
-                    Total = TaxPercentage > 0 ? ((DiscountedTotal - (DiscountedTotal * DiscountPer / 100)) * ((TaxPercentage / 100) + 1)) : (DiscountedTotal - (DiscountedTotal * DiscountPer / 100));
+                    ExclusiveTotal = TaxPercentage > 0 ? (LineTotal / ((TaxPercentage / 100) + 1)) : LineTotal;
+                    DiscountedTotal = TaxPercentage > 0 ? ((ExclusiveTotal - (ExclusiveTotal * DiscountPer / 100)) * ((TaxPercentage / 100) + 1)) : (ExclusiveTotal - (ExclusiveTotal * DiscountPer / 100));
                 }
-                r.DiscountedTotal = Math.Round(Total, 2);
+                r.DiscountedTotal = Math.Round(DiscountedTotal, 2);
 
 
 
@@ -1038,7 +1038,7 @@ namespace DorroNia
 
 
             txtSubTotal.EditValue = Math.Round(Subtotal, 2);
-            DiscountPercentage = DiscountAmountT / lInvLines.Count;
+            DiscountPercentage = DiscountAmountT / lBOLines.Count;
             // The discount amount is derived, not summed. It is the pre-discount exclusive
             // subtotal minus the discounted exclusive total, so it already excludes VAT.
             DiscountAmount = Subtotal - TotalAmount;
@@ -1070,28 +1070,28 @@ namespace DorroNia
 
         private void CalculateLineTotals()
         {
-            string ItmCod = gVLineItems.GetRowCellValue(SelectedRow, "PartNumber").ToString();
+            string ItemCode = gVLineItems.GetRowCellValue(SelectedRow, "PartNumber").ToString();
             double Total = Convert.ToDouble(gVLineItems.GetRowCellValue(SelectedRow, "UnitPrice")) * Convert.ToDouble(gVLineItems.GetRowCellValue(SelectedRow, "RequiredQty"));
             gVLineItems.SetRowCellValue(SelectedRow, "Total", Total);
-            double TaxPercentage = Convert.ToDouble(InventoryDLLINQ.GetItemTAXPercentage(ItmCod, TaxTypeList));
+            double TaxPercentage = Convert.ToDouble(InventoryDLLINQ.GetItemTAXPercentage(ItemCode, TaxTypeList));
             double DiscountPer = Convert.ToDouble(gVLineItems.GetRowCellValue(SelectedRow, "Discount"));
 
+            double ExclusiveTotal = 0;
             double DiscountedTotal = 0;
-            double Tot = 0;
             if (BOH.IsWholesale == true)
             {
                 //Exclusive
-                DiscountedTotal = Total;
-                Tot = DiscountedTotal - (DiscountedTotal * DiscountPer / 100);
+                ExclusiveTotal = Total;
+                DiscountedTotal = ExclusiveTotal - (ExclusiveTotal * DiscountPer / 100);
 
             }
             else
             {
                 //Inclusive
-                DiscountedTotal = TaxPercentage > 0 ? (Total / ((TaxPercentage / 100) + 1)) : Total;
-                Tot = TaxPercentage > 0 ? ((DiscountedTotal - (DiscountedTotal * DiscountPer / 100)) * ((TaxPercentage / 100) + 1)) : (DiscountedTotal - (DiscountedTotal * DiscountPer / 100));
+                ExclusiveTotal = TaxPercentage > 0 ? (Total / ((TaxPercentage / 100) + 1)) : Total;
+                DiscountedTotal = TaxPercentage > 0 ? ((ExclusiveTotal - (ExclusiveTotal * DiscountPer / 100)) * ((TaxPercentage / 100) + 1)) : (ExclusiveTotal - (ExclusiveTotal * DiscountPer / 100));
             }
-            gVLineItems.SetRowCellValue(SelectedRow, "DiscountedTotal", Tot);
+            gVLineItems.SetRowCellValue(SelectedRow, "DiscountedTotal", DiscountedTotal);
             CalcTotals();
 
         }
@@ -1210,10 +1210,10 @@ namespace DorroNia
             string EmailTo = "";
             // If someone other than the order's creator raises the task, the creator is added as
             // an extra recipient.
-            string UsrTaskReq = BOH.OrderUser.ToUpper().Trim();
-            string LoggUsr = PubClass.PUserName.ToUpper().Trim();
+            string OrderUser = BOH.OrderUser.ToUpper().Trim();
+            string LoggedUser = PubClass.PUserName.ToUpper().Trim();
             // do we need to send a message to the taskcreator, if user does not match
-            if (LoggUsr != UsrTaskReq) EmailTo = UsrTaskReq;
+            if (LoggedUser != OrderUser) EmailTo = OrderUser;
 
             MelvinixTasks.frmTask frmTask = new MelvinixTasks.frmTask();
             frmTask.iAction = 1;
@@ -1304,10 +1304,10 @@ namespace DorroNia
         private void bbtnGRV_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
 
-            string GRNumber = gVLineItems.GetRowCellValue(SelectedRow, "GRVNumber").ToString();
+            string GRVNumber = gVLineItems.GetRowCellValue(SelectedRow, "GRVNumber").ToString();
             frmGRVN newfrm = new frmGRVN();
             newfrm.IsNewGRV = false;
-            newfrm.GRVNum = GRNumber.ToString();
+            newfrm.GRVNum = GRVNumber.ToString();
             newfrm.GType = eNums.GRVType.Backorder;
             newfrm.Show();
         }
