@@ -56,15 +56,14 @@ namespace DorroNia
                     // 50.00.
                     if (OL.Any(x => x.Itemcode == item.PartNumber && x.AliasItemcode == item.AliasItemcode))
                     {
-                        OrderList OLN = new OrderList();
-                        OLN = OL.Where(x => x.Itemcode == item.PartNumber && x.AliasItemcode == item.AliasItemcode)
+                        OrderList OLN = OL.Where(x => x.Itemcode == item.PartNumber && x.AliasItemcode == item.AliasItemcode)
                         .FirstOrDefault();
                         OrderList OLNA = new OrderList();
                         OLNA.Itemcode = OLN.Itemcode;
                         OLNA.Description = OLN.Description;
                         OLNA.Quantity = OLN.Quantity + Convert.ToDouble(item.RequiredQty);
                         OLNA.Price = OLN.Price;
-                        OLNA.Total = Convert.ToDouble(OLNA.Quantity * OLNA.Price);
+                        OLNA.Total = OLNA.Quantity * OLNA.Price;
                         OLNA.WareHouse = OLN.WareHouse;
                         OLNA.InventoryType = OLN.InventoryType;
                         OLNA.SupplierNumber = OLN.SupplierNumber;
@@ -283,9 +282,7 @@ namespace DorroNia
         {
             using (MelvinixDataContext FDC = new MelvinixDataContext())
             {
-                InventoryBackOrder BO = new InventoryBackOrder();
-
-                BO = FDC.InventoryBackOrders.Where(x => x.BONumber == BONumber).FirstOrDefault();
+                InventoryBackOrder BO = FDC.InventoryBackOrders.Where(x => x.BONumber == BONumber).FirstOrDefault();
                 if (BO != null)
                 {
                     // Each line is analysed on its own and may have its status flags, quantities
@@ -323,10 +320,9 @@ namespace DorroNia
                         }
                         else
                         {
-                            OrderHeader OH = new OrderHeader();
                             // The line's supplier number is copied from the order header that its
                             // PONumber names; a line whose PONumber matches no header is left as it is.
-                            OH = FDC.OrderHeaders.Where(x => x.OrderNumber == item.PONumber).FirstOrDefault();
+                            OrderHeader OH = FDC.OrderHeaders.Where(x => x.OrderNumber == item.PONumber).FirstOrDefault();
                             if (OH == null) continue;
 
                             item.OrderPlaced = true;
@@ -348,8 +344,7 @@ namespace DorroNia
                             }
                             if (FDC.GRVHeaders.Any(x => x.OrderNumber == item.PONumber))
                             {
-                                List<GRVHeader> GRVH = new List<GRVHeader>();
-                                GRVH = FDC.GRVHeaders.Where(x => x.OrderNumber == item.PONumber).ToList();
+                                List<GRVHeader> GRVH = FDC.GRVHeaders.Where(x => x.OrderNumber == item.PONumber).ToList();
                                 // Receipt details are copied only when exactly one GRV exists for
                                 // the purchase order. With several GRVs the line's receipt fields
                                 // are left as they were.
@@ -358,11 +353,10 @@ namespace DorroNia
                                     item.GRVDate = GRVH[0].DeliveryDate;
                                     item.GRVed = true;
                                     item.GRVNumber = GRVH[0].GRVNumber;
-                                    GRVLine GRVL = new GRVLine();
                                     // The GRV line must match on both part number and alias item
                                     // code. A GRV line with the same part but another alias does
                                     // not count.
-                                    GRVL = GRVH[0].GRVLines.Where(x => x.PartNumber == item.PartNumber
+                                    GRVLine GRVL = GRVH[0].GRVLines.Where(x => x.PartNumber == item.PartNumber
                                     && x.AliasItemcode == item.AliasItemcode).FirstOrDefault();
                                     if (GRVL != null)
                                     {
@@ -385,11 +379,10 @@ namespace DorroNia
                             {
                                 //No GRVs
                             }
-                            List<InvoiceHeader> IH = new List<InvoiceHeader>();
                             // Matching invoices must be closed transactions for the same customer,
                             // closed after the backorder date, and must contain the part. Only the
                             // first invoice found is used to mark the line invoiced.
-                            IH = (from INH in FDC.InvoiceHeaders
+                            List<InvoiceHeader> IH = (from INH in FDC.InvoiceHeaders
                                   join INVL in FDC.InvoiceLines
                                   on INH.InvoiceNumber equals INVL.InvoiceNumber
                                   where INH.ClosedDate > BO.BODate
@@ -399,11 +392,10 @@ namespace DorroNia
                                   select INH).ToList();
                             if (IH.Count > 0)
                             {
-                                InvoiceLine IL = new InvoiceLine();
                                 // The invoice line must also match the alias item code. If only
                                 // another alias of the part was invoiced, the line stays not
                                 // invoiced.
-                                IL = FDC.InvoiceLines.Where(x => x.InvoiceNumber == IH[0].InvoiceNumber
+                                InvoiceLine IL = FDC.InvoiceLines.Where(x => x.InvoiceNumber == IH[0].InvoiceNumber
                                     && x.PartNumber == item.PartNumber && x.AliasItemcode == item.AliasItemcode).FirstOrDefault();
                                 if (IL != null)
                                 {

@@ -49,7 +49,6 @@ namespace DorroNia
                 lblBranch.Visible = true;
                 cmbBranch.Visible = true;
 
-                Branches = new List<LookupLists.BranchList>();
                 Branches = LookupLists.GetBranchList();
                 bsBranchCodes.DataSource = Branches;
 

@@ -87,7 +87,6 @@ namespace DorroNia
                 ByBranch = true;
                 lblBranch.Visible = true;
                 cmbBranch.Visible = true;
-                Branches = new List<MelvinixCore.Classes.LookupLists.BranchList>();
                 Branches = MelvinixCore.Classes.LookupLists.GetBranchList();
                 bsBranchCodes.DataSource = Branches;
 
@@ -309,7 +308,7 @@ namespace DorroNia
                         break;
                     }
 
-                    List<clsBackorders.BOItemToOrder> oLst = new List<clsBackorders.BOItemToOrder>();
+                    List<clsBackorders.BOItemToOrder> oLst;
 
                     if (view.IsGroupRow(focusedRowHandle))
                     {
@@ -424,7 +423,7 @@ namespace DorroNia
 
                     foreach (clsBackorders.BOItemToOrder item in oLst)
                     {
-                        InventoryBackOrderLine BOLine = new InventoryBackOrderLine();
+                        InventoryBackOrderLine BOLine;
                         if (item.IsAlias)
                         {
                             // Alias items are matched on AliasItemcode and all other items on
@@ -442,7 +441,6 @@ namespace DorroNia
                         boLines.Add(BOLine);
                     }
 
-                    OList = new List<clsBackorders.OrderList>();
                     OList = clsBackorders.GetBOOrderList(boLines);
 
                     SuppHeaderInfo = SupplierLINQ.GetSupplierHeaderInfo(SupplierNumber);
@@ -450,7 +448,6 @@ namespace DorroNia
                     DefaultWarehouse = PubClass.PMyDefaultWH;
 
                     List<OrderLines> POLines = new List<OrderLines>();
-                    POLines.Clear();
 
                     foreach (clsBackorders.OrderList item in OList)
                     {
@@ -460,13 +457,13 @@ namespace DorroNia
 
                         // Quantities are rounded to whole units with Math.Round's default banker's
                         // rounding, so 2.5 becomes 2, 3.5 becomes 4 and 2.4 becomes 2.
-                        POLine.Quantity = Math.Round(Convert.ToDouble(item.Quantity), 0);
+                        POLine.Quantity = Math.Round(item.Quantity, 0);
 
-                        POLine.Price = Convert.ToDouble(InventoryDLLINQ.GetLastReceivedCostInventory(item.Itemcode));
+                        POLine.Price = InventoryDLLINQ.GetLastReceivedCostInventory(item.Itemcode);
                         // The line total uses the rounded quantity and the last received cost, for
                         // example 3 × 12.50 = 37.50. These line totals are summed into TotalExcl
                         // below.
-                        POLine.RTotal = Convert.ToDouble(POLine.Quantity * POLine.Price);
+                        POLine.RTotal = POLine.Quantity * POLine.Price;
                         POLine.WareHouse = item.WareHouse;
                         POLine.InvType = item.InventoryType;
 
@@ -489,17 +486,17 @@ namespace DorroNia
                     // after it becomes the pool field. For example, "A,7" gives OrderNumber "A"
                     // and PoolField 7.
                     String[] Num = OrderNumber.Split(new char[] { ',' });
-                    OrderNumber = Num[0].ToString();
-                    PoolField = Convert.ToInt32(Num[1].ToString());
+                    OrderNumber = Num[0];
+                    PoolField = Convert.ToInt32(Num[1]);
 
-                    decimal VAT = 15;
+                    double VAT = 15;
                     double TotalVAT = 0.00;
 
-                    TotalExcl = Convert.ToDouble(POLines.Sum(x => x.RTotal));
+                    TotalExcl = POLines.Sum(x => x.RTotal);
                     // VAT is a flat 15% of the exclusive total and applies only when the supplier
                     // is vatable. For example, 200.00 exclusive gives 30.00 VAT and 230.00
                     // inclusive, while a non-vatable supplier gives 0.00 VAT and 200.00 inclusive.
-                    if (SuppHeaderInfo.Vatable) { TotalVAT = TotalExcl * (Convert.ToDouble(VAT) / 100); }
+                    if (SuppHeaderInfo.Vatable) { TotalVAT = TotalExcl * (VAT / 100); }
                     double TotalIncl = TotalExcl + TotalVAT;
 
                     TransactionsDLLinq.InsertPurchaseOrderHeader(OrderNumber, SuppHeaderInfo.SupplierNumber, SuppHeaderInfo.SupplierName,
@@ -510,8 +507,7 @@ namespace DorroNia
                                                     1, false, false, false);
 
                     // Load Tax Types
-                    List<TaxType> MyTaxTypes = new List<TaxType>();
-                    MyTaxTypes = PubClass.MyTaxTypes;
+                    List<TaxType> MyTaxTypes = PubClass.MyTaxTypes;
 
 
                     // Every order line carries the same reference, built from the distinct
@@ -541,7 +537,6 @@ namespace DorroNia
 
                     foreach (clsBackorders.BOItemToOrder item in oLst)
                     {
-                        BOH = new InventoryBackOrder();
                         // The backorder header is read for each item only to put the customer name
                         // into the order header text.
                         BOH = FDB.InventoryBackOrders.Where(x => x.BONumber == item.BONumber).FirstOrDefault();

@@ -13,7 +13,6 @@ using MelvinixDataLib;
 using DevExpress.XtraEditors;
 using MelvinixSMS.Classes;
 using System.Drawing;
-using System.Text;
 using static MelvinixCore.Inventories;
 
 namespace DorroNia
@@ -83,7 +82,6 @@ namespace DorroNia
         private void frmBackorder_Load(object sender, EventArgs e)
         {
             FDB = new MelvinixDataContext();
-            SupList = new List<SuppNameList>();
             SupList = SupplierLINQ.GetSupplierListALL();
             bsSupplierList.DataSource = SupList;
 
@@ -148,8 +146,8 @@ namespace DorroNia
             // BONumber "BO1042" and PoolField 7. PoolField is needed later to mark the number used
             // on save or hand it back on cancel.
             string[] Num = BONumber.Split(',');
-            BONumber = Num[0].ToString();
-            PoolField = Convert.ToInt32(Num[1].ToString());
+            BONumber = Num[0];
+            PoolField = Convert.ToInt32(Num[1]);
         }
         private void NewBO()
         {
@@ -157,7 +155,6 @@ namespace DorroNia
             {
                 FDB = new MelvinixDataContext();
                 GetBONumber();
-                BOH = new InventoryBackOrder();
                 bsInventoryBackOrder.AddNew();
                 BOH = (InventoryBackOrder)bsInventoryBackOrder.Current;
                 BOH.BONumber = BONumber;
@@ -231,7 +228,6 @@ namespace DorroNia
             {
                 FDB = new MelvinixDataContext();
 
-                BOH = new InventoryBackOrder();
                 BOH = FDB.InventoryBackOrders.Where(T => T.BONumber == BONumber).FirstOrDefault();
                 if (BOH != null)
                 {
@@ -242,7 +238,6 @@ namespace DorroNia
                     IsSaved = true;
 
                     BOLines.Clear();
-                    BOLines = new List<InventoryBackOrderLine>();
                     BOLines = BOH.InventoryBackOrderLines.ToList();
                     bsInventoryBackOrderLine.DataSource = BOLines;
                     gVLineItems.RefreshData();
@@ -302,7 +297,6 @@ namespace DorroNia
                 // The picked customer id comes back through PubClass.CUSTId, not from the dialog.
                 int id = PubClass.CUSTId;
 
-                ThisCust = new Customer();
                 ThisCust = MelvinixDataLib.Customers.GetCustomerByID(id);
 
                 if (ThisCust != null)
@@ -558,7 +552,6 @@ namespace DorroNia
                 // is read, so its prices match the order type.
                 ISL.CustVatable = BOH.ChargeVAT.Value;
                 ISL.IsWholesale = BOH.IsWholesale;
-                ISCLine = new ItemScannedLine();
                 ISCLine = ISL.ISCLine;
                 AddNewLine(ISCLine);
                 ISL.txtScanLine.Enabled = true;
@@ -568,7 +561,6 @@ namespace DorroNia
 
         private void AddNewLine(ItemScannedLine Line)
         {
-            Boolean IsSerial = Line.IsSerialItem;
             string Supp = "0";
 
             // A supplier of "0" means the item has none on file, so staff must pick one. If the
@@ -596,7 +588,6 @@ namespace DorroNia
             // are never merged with an existing one.
             if (Line.NotTally == true && Line.IsAlias == false)
             {
-                BOLine = new InventoryBackOrderLine();
                 bsInventoryBackOrderLine.Position = bsInventoryBackOrderLine.IndexOf(bsInventoryBackOrderLine.AddNew());
                 BOLine = (InventoryBackOrderLine)bsInventoryBackOrderLine.Current;
                 BOLine.BONumber = BONumber;
@@ -637,7 +628,7 @@ namespace DorroNia
                 // scan of an item with aliases goes to the alias picker instead.
                 if (Line.IsAlias == false || Line.IsAliasOnly == true)
                 {
-                    object Result = new object();
+                    object Result;
 
                     if (Line.IsAliasOnly == true)
                     {
@@ -652,7 +643,6 @@ namespace DorroNia
                     if (Position > -1)
                     {
                         bsInventoryBackOrderLine.Position = Position;
-                        BOLine = new InventoryBackOrderLine();
                         BOLine = (InventoryBackOrderLine)bsInventoryBackOrderLine.Current;
                         BOLine.RequiredQty = BOLine.RequiredQty + 1;
                         // A repeat scan adds one to the quantity and reprices from the scanned
@@ -665,7 +655,6 @@ namespace DorroNia
                     else
                     {
 
-                        BOLine = new InventoryBackOrderLine();
                         bsInventoryBackOrderLine.Position = bsInventoryBackOrderLine.IndexOf(bsInventoryBackOrderLine.AddNew());
                         BOLine = (InventoryBackOrderLine)bsInventoryBackOrderLine.Current;
                         BOLine.BONumber = BONumber;
@@ -696,8 +685,7 @@ namespace DorroNia
                         BOLine.IsAlias = Line.IsAlias;
                         if (Line.IsAliasOnly == true)
                         {
-                            InventoryAliasList IAL = new InventoryAliasList();
-                            IAL = Inventories.GetAlias(Line.AliasItemCode);
+                            InventoryAliasList IAL = Inventories.GetAlias(Line.AliasItemCode);
                             BOLine.Colour = IAL.Colour;
                             BOLine.Size = IAL.Size;
                             BOLine.AliasItemcode = Line.AliasItemCode;
@@ -739,14 +727,12 @@ namespace DorroNia
                 InvAliases = fSA.InvAliases;
                 foreach (InventoryAliasList item in InvAliases)
                 {
-                    object Result = new object();
-                    Result = bsInventoryBackOrderLine.List.OfType<InventoryBackOrderLine>().ToList().Find(f => f.AliasItemcode == item.Alias);
+                    object Result = bsInventoryBackOrderLine.List.OfType<InventoryBackOrderLine>().ToList().Find(f => f.AliasItemcode == item.Alias);
 
                     int Position = bsInventoryBackOrderLine.IndexOf(Result);
                     if (Position > -1)
                     {
                         bsInventoryBackOrderLine.Position = Position;
-                        BOLine = new InventoryBackOrderLine();
                         BOLine = (InventoryBackOrderLine)bsInventoryBackOrderLine.Current;
                         BOLine.RequiredQty = BOLine.RequiredQty + 1;
                         BOLine.Total = Math.Round(Convert.ToDouble(Line.UnitPrice * BOLine.RequiredQty), 2);
@@ -756,7 +742,6 @@ namespace DorroNia
                     else
                     {
 
-                        BOLine = new InventoryBackOrderLine();
                         bsInventoryBackOrderLine.Position = bsInventoryBackOrderLine.IndexOf(bsInventoryBackOrderLine.AddNew());
                         BOLine = (InventoryBackOrderLine)bsInventoryBackOrderLine.Current;
                         BOLine.BONumber = BONumber;
@@ -878,8 +863,6 @@ namespace DorroNia
                     // Builds the numbered item list for the message, for example "Item: 1:
                     // <description>" followed by a line break for each line.
                     Items = Items + "Item: " + n.ToString() + ": " + Line.Description + "\r\n";
-                    StringBuilder sb = new StringBuilder();
-                    sb.AppendLine(Items);
                     n++;
                 }
             }
@@ -889,7 +872,7 @@ namespace DorroNia
             string sms = String.Format(message, BOH.CustomerName, Items, BONumber, CompanyN);
             // The message goes to the single cell number on record, formatted for mobile.
             SMSTo[0] = General.FormatMobileNumber(CustomerCell);
-            string[] result = clsAuthenticate.SendSimpleMessage("", "", "", sms, SMSTo, PubClass.PUserName);
+            clsAuthenticate.SendSimpleMessage("", "", "", sms, SMSTo, PubClass.PUserName);
         }
 
 
@@ -921,12 +904,9 @@ namespace DorroNia
             // Get current list as a list
             List<InventoryBackOrderLine> lBOLines = bsInventoryBackOrderLine.List.OfType<InventoryBackOrderLine>().ToList();
             double Subtotal = 0;
-            double VATAmount = 0;
             double VATAmountT = 0;
-            double DiscountAmountT = 0;
             double DiscountAmount = 0;
             double TotalAmount = 0;
-            double DiscountPercentage = 0;
 
             bool VatCharge = BOH.ChargeVAT.Value;
 
@@ -942,8 +922,6 @@ namespace DorroNia
 
                 double ExclusiveTotal = 0;
                 double DiscountedTotal = 0;
-                double RealTotal = Convert.ToDouble(r.UnitPrice) * Convert.ToDouble(r.RequiredQty);
-                double RealDiscount = Convert.ToDouble(r.Discount);
                 if (BOH.IsWholesale == true)
                 {
                     //Exclusive
@@ -964,7 +942,6 @@ namespace DorroNia
                 double TaxPercentageT = Convert.ToDouble(InventoryDLLINQ.GetItemTAXPercentage(r.PartNumber, TaxTypeList));
                 double DiscountedTotalT = Convert.ToDouble(r.DiscountedTotal);
                 double TotalT = Convert.ToDouble(r.Total);
-                double DiscountT = Convert.ToDouble(r.Discount);
                 double VATAmountTT = 0;
                 double TotalAmountTT = 0;
                 // Second pass per line, from the rounded DiscountedTotal. For the retail example:
@@ -978,7 +955,6 @@ namespace DorroNia
                     {
                         VATAmountTT = 0;
                         TotalAmountTT = DiscountedTotalT;
-                        DiscountT = Convert.ToDouble(r.Discount);
 
                     }
                     else
@@ -990,14 +966,12 @@ namespace DorroNia
                         {
                             VATAmountTT = (DiscountedTotalT * ((TaxPercentageT / 100) + 1)) - DiscountedTotalT;
                             TotalAmountTT = DiscountedTotalT;
-                            DiscountT = Convert.ToDouble(r.Discount);
                         }
                         else
                         {
 
                             VATAmountTT = 0;
                             TotalAmountTT = DiscountedTotalT;
-                            DiscountT = Convert.ToDouble(r.Discount);
                         }
                     }
                 }
@@ -1007,7 +981,6 @@ namespace DorroNia
                     {
                         VATAmountTT = 0;
                         TotalAmountTT = DiscountedTotalT;
-                        DiscountT = Convert.ToDouble(r.Discount);
 
                     }
                     else
@@ -1017,7 +990,6 @@ namespace DorroNia
                             TotalT = TotalT / ((TaxPercentageT / 100) + 1);
                             VATAmountTT = (DiscountedTotalT - (DiscountedTotalT / ((TaxPercentageT / 100) + 1)));
                             TotalAmountTT = DiscountedTotalT - VATAmountTT;
-                            DiscountT = Convert.ToDouble(r.Discount);
                         }
 
                         else
@@ -1025,20 +997,17 @@ namespace DorroNia
 
                             VATAmountTT = 0;
                             TotalAmountTT = DiscountedTotalT;
-                            DiscountT = Convert.ToDouble(r.Discount);
                         }
                     }
 
                 }
                 Subtotal += TotalT;
                 VATAmountT += VATAmountTT;
-                DiscountAmountT += DiscountT;
                 TotalAmount += TotalAmountTT;
             }
 
 
             txtSubTotal.EditValue = Math.Round(Subtotal, 2);
-            DiscountPercentage = DiscountAmountT / lBOLines.Count;
             // The discount amount is derived, not summed. It is the pre-discount exclusive
             // subtotal minus the discounted exclusive total, so it already excludes VAT.
             DiscountAmount = Subtotal - TotalAmount;
@@ -1046,12 +1015,12 @@ namespace DorroNia
             txtExclusive.EditValue = Math.Round(TotalAmount, 2);
             txtVAT.Text = Math.Round(VATAmountT, 2).ToString("N2");
             double GrandTotal = TotalAmount + VATAmountT;
-            txtInclusive.EditValue = Convert.ToDouble(GrandTotal);
+            txtInclusive.EditValue = GrandTotal;
             BOH.SubTotal = Math.Round(Subtotal, 2);
             BOH.Discount = Math.Round(DiscountAmount, 2);
             BOH.Exclusive = Math.Round(TotalAmount, 2);
             BOH.VAT = Math.Round(VATAmountT, 2);
-            BOH.Inclusive = Convert.ToDouble(GrandTotal);
+            BOH.Inclusive = GrandTotal;
         }
 
         #endregion Save
@@ -1133,7 +1102,6 @@ namespace DorroNia
         private void gVLineItems_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
             var row = e.RowHandle;
-            var column = e.Column.ColumnHandle;
             // Cases are keyed by column handle, which follows the order of the Columns collection
             // in the designer. Reordering that collection changes which case runs.
             switch (e.Column.ColumnHandle)
@@ -1307,7 +1275,7 @@ namespace DorroNia
             string GRVNumber = gVLineItems.GetRowCellValue(SelectedRow, "GRVNumber").ToString();
             frmGRVN newfrm = new frmGRVN();
             newfrm.IsNewGRV = false;
-            newfrm.GRVNum = GRVNumber.ToString();
+            newfrm.GRVNum = GRVNumber;
             newfrm.GType = eNums.GRVType.Backorder;
             newfrm.Show();
         }
@@ -1332,7 +1300,7 @@ namespace DorroNia
         private void bbtnInvoice_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
         {
             string InvoiceNumber = gVLineItems.GetRowCellValue(SelectedRow, "InvoiceNumber").ToString();
-            clsFormView.ViewInvoice(InvoiceNumber.ToString());
+            clsFormView.ViewInvoice(InvoiceNumber);
         }
 
         private void bbtnInventoryView_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)

@@ -6,7 +6,6 @@ namespace MelvinixCore.Classes
         public string ItemCode { get; set; } = "";
         public string Description { get; set; } = "";
         public double UnitPrice { get; set; }
-        public bool IsSerialItem { get; set; }
         public bool NotTally { get; set; }
         // IsAlias: the item has aliases (colour and size variants). IsAliasOnly: an alias code
         // was scanned, and AliasItemCode holds it.

@@ -93,7 +93,6 @@ namespace MelvinixCore.UserControls
                 {
                     ItemCode = Inv.ItemCode,
                     Description = Inv.Description ?? "",
-                    IsSerialItem = Inv.IsSerialItem,
                     NotTally = Inv.NotTally,
                     IsAlias = Alias != null || FDC.InventoryAliases.Any(x => x.ItemCode == Inv.ItemCode),
                     IsAliasOnly = Alias != null,
