@@ -198,7 +198,6 @@ namespace DorroNia
                         BOPB = PredicateBuilder.And(BOPB, I => I.Closed == false);
                         BOPB = PredicateBuilder.And(BOPB, I => I.Cancelled == false);
                         BOPB = PredicateBuilder.And(BOPB, I => I.Completed == false);
-                        BOPB = PredicateBuilder.And(BOPB, I => I.Cancelled == false);
                         break;
                     case StatusOption.NotReceived:
                         BOLPB = PredicateBuilder.And(BOLPB, I => I.Ordered == true);
@@ -207,7 +206,6 @@ namespace DorroNia
                         BOPB = PredicateBuilder.And(BOPB, I => I.Closed == false);
                         BOPB = PredicateBuilder.And(BOPB, I => I.Cancelled == false);
                         BOPB = PredicateBuilder.And(BOPB, I => I.Completed == false);
-                        BOPB = PredicateBuilder.And(BOPB, I => I.Cancelled == false);
                         break;
                     case StatusOption.NotInvoiced:
                         BOLPB = PredicateBuilder.And(BOLPB, I => I.Ordered == true);
@@ -215,7 +213,6 @@ namespace DorroNia
                         BOLPB = PredicateBuilder.And(BOLPB, I => I.Invoiced == false);
                         BOPB = PredicateBuilder.And(BOPB, I => I.Closed == false);
                         BOPB = PredicateBuilder.And(BOPB, I => I.Completed == false);
-                        BOPB = PredicateBuilder.And(BOPB, I => I.Cancelled == false);
                         BOPB = PredicateBuilder.And(BOPB, I => I.Cancelled == false);
                         break;
                     case StatusOption.Closed:
