@@ -1,4 +1,3 @@
-using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTab;
@@ -28,12 +27,12 @@ namespace DorroNia
         }
 
         /// <summary>Puts a screen in a tab; its Close button closes that tab.</summary>
-        private XtraTabPage Host(Control Screen, SimpleButton Close, string Caption)
+        private XtraTabPage Host(Control ScreenControl, SimpleButton CloseButton, string Caption)
         {
             XtraTabPage Page = new XtraTabPage { Text = Caption };
-            Screen.Dock = DockStyle.Fill;
-            Page.Controls.Add(Screen);
-            Close.Click += (s, e) => xtcScreens.TabPages.Remove(Page);
+            ScreenControl.Dock = DockStyle.Fill;
+            Page.Controls.Add(ScreenControl);
+            CloseButton.Click += (s, e) => xtcScreens.TabPages.Remove(Page);
             return Page;
         }
     }
