@@ -196,12 +196,6 @@ namespace DevExpress.XtraEditors
         public RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)properties;
 
         public bool Checked { get => EditValue is bool b && b; set => EditValue = value; }
-        public event EventHandler CheckedChanged;
-        protected override void OnEditValueChanged()
-        {
-            base.OnEditValueChanged();
-            CheckedChanged?.Invoke(this, EventArgs.Empty);
-        }
 
         internal override void ShowValue()
         {

@@ -59,7 +59,7 @@ namespace DevExpress.XtraGrid
         public void EndInit() { if (--init == 0) Reload(); }
     }
 
-    /// <summary>The hosted grid. Mono's moves the current cell on a right-click; the real grid keeps the focused row.</summary>
+    /// <summary>The hosted grid. Mono's moves the current cell on a right-click; the real grid keeps the focusedHandle row.</summary>
     internal sealed class GridBox : DataGridView
     {
         protected override void OnMouseDown(MouseEventArgs e)
@@ -258,7 +258,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsBehavior
     {
         public bool ReadOnly { get; set; }
-        public bool Editable { get; set; } = true;
     }
 
     public class GridOptionsSelection
@@ -301,7 +300,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private List<object> rows = new List<object>();
         private readonly List<Group> groups = new List<Group>();
         private readonly List<int> display = new List<int>();   // DataGridView row index -> row handle
-        private int focused = GridControl.InvalidRowHandle;
+        private int focusedHandle = GridControl.InvalidRowHandle;
         private int init, locked;
         private bool layoutDirty = true, filling;
         private DataGridView dgv;
@@ -343,7 +342,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int GetChildRowHandle(int rowHandle, int childIndex) =>
             IsGroupRow(rowHandle) ? groups[-rowHandle - 1].Rows[childIndex] : GridControl.InvalidRowHandle;
         public object GetRow(int rowHandle) => IsDataRow(rowHandle) ? rows[rowHandle] : null;
-        public object GetFocusedRow() => GetRow(focused);
+        public object GetFocusedRow() => GetRow(focusedHandle);
         public object GetRowCellValue(int rowHandle, string fieldName) => IsDataRow(rowHandle) ? DataHelper.GetValue(rows[rowHandle], fieldName) : null;
 
         /// <summary>Writes the value to the row's object and raises CellValueChanged.</summary>
@@ -357,7 +356,7 @@ namespace DevExpress.XtraGrid.Views.Grid
             CellValueChanged?.Invoke(this, new CellValueChangedEventArgs(rowHandle, Columns.ColumnByFieldName(fieldName)));
         }
 
-        public int FocusedRowHandle { get => focused; set => Focus(value, true); }
+        public int FocusedRowHandle { get => focusedHandle; set => Focus(value, true); }
 
         public BaseEdit ActiveEditor
         {
@@ -389,7 +388,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         /// <summary>Stand-in test hook: focuses the row, then clicks the cell button of the column's ColumnEdit.</summary>
         public void PressButton(int rowHandle, GridColumn column)
         {
-            Focus(rowHandle, rowHandle != focused);
+            Focus(rowHandle, rowHandle != focusedHandle);
             (column.ColumnEdit as RepositoryItemButtonEdit)?.RaiseButtonClick(this);
         }
 
@@ -397,8 +396,8 @@ namespace DevExpress.XtraGrid.Views.Grid
         {
             if (!IsDataRow(handle) && !IsGroupRow(handle)) handle = GridControl.InvalidRowHandle;
             if (moveGrid) MoveGridTo(handle);
-            if (handle == focused) return;
-            focused = handle;
+            if (handle == focusedHandle) return;
+            focusedHandle = handle;
             if (bs != null && IsDataRow(handle) && !filling)
             {
                 int pos = bs.IndexOf(rows[handle]);
@@ -448,7 +447,7 @@ namespace DevExpress.XtraGrid.Views.Grid
                 grid.Footer.Invalidate();
             }
             finally { filling = false; }
-            int target = focused;
+            int target = focusedHandle;
             if (GroupColumn == null && bs != null && bs.Position >= 0 && bs.Position < bs.Count) target = rows.IndexOf(bs[bs.Position]);
             if (!IsDataRow(target) && !IsGroupRow(target)) target = display.Count > 0 ? display[0] : GridControl.InvalidRowHandle;
             Focus(target, true);
@@ -646,7 +645,7 @@ namespace DevExpress.XtraGrid.Views.Grid
         private bool CanEdit(GridColumn gc)
         {
             var prop = ItemProperties[gc.FieldName];
-            return OptionsBehavior.Editable && !OptionsBehavior.ReadOnly && gc.OptionsColumn.AllowEdit && !gc.OptionsColumn.ReadOnly && prop != null && !prop.IsReadOnly;
+            return !OptionsBehavior.ReadOnly && gc.OptionsColumn.AllowEdit && !gc.OptionsColumn.ReadOnly && prop != null && !prop.IsReadOnly;
         }
 
         private void OnCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

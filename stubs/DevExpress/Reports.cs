@@ -3,7 +3,6 @@
 // page of title, parameters, column captions, rows and footer text, shown in a preview window,
 // written as a text file to App.config's PrintFolder (no printer here) or exported as HTML.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;

@@ -1,6 +1,5 @@
 // Stand-in for the DevExpress control suite: repository items, the settings ("Properties") of an
 // editor or of a grid column's editor, written from the program's callers.
-using System;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Drawing;

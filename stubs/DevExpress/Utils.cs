@@ -92,7 +92,7 @@ namespace DevExpress.Utils
         public static object ConvertTo(object value, Type type)
         {
             var u = Nullable.GetUnderlyingType(type) ?? type;
-            if (value == null || value is DBNull || (value is string e && e.Length == 0 && u != typeof(string)))
+            if (value == null || value is DBNull || (value is string text && text.Length == 0 && u != typeof(string)))
                 return u.IsValueType && u == type ? Activator.CreateInstance(u) : null;
             if (u.IsInstanceOfType(value)) return value;
             if (value is string s)

@@ -7,11 +7,11 @@ namespace SqlServerStandIn
 {
     internal static class SqlText
     {
-        private const RegexOptions Ic = RegexOptions.IgnoreCase;
-        private static readonly Regex Literal = new Regex(@"--[^\r\n]*|(\bN)?('(?:[^']|'')*')", Ic);
+        private const RegexOptions IgnoreCase = RegexOptions.IgnoreCase;
+        private static readonly Regex Literal = new Regex(@"--[^\r\n]*|(\bN)?('(?:[^']|'')*')", IgnoreCase);
         private static readonly Regex Placeholder = new Regex("\u0001(\\d+)\u0002");
-        private static readonly Regex Convert = new Regex(@"\bCONVERT\s*\(\s*(\w+)\s*(?:\(\s*[\w,\s]*\))?\s*,", Ic);
-        private static readonly Regex Top = new Regex(@"(?<=\bSELECT\s+(?:DISTINCT\s+)?)TOP\s*(?:\(([^()]*)\)|(\d+))\s*", Ic);
+        private static readonly Regex ConvertCall = new Regex(@"\bCONVERT\s*\(\s*(\w+)\s*(?:\(\s*[\w,\s]*\))?\s*,", IgnoreCase);
+        private static readonly Regex Top = new Regex(@"(?<=\bSELECT\s+(?:DISTINCT\s+)?)TOP\s*(?:\(([^()]*)\)|(\d+))\s*", IgnoreCase);
 
         public static string Translate(string sql)
         {
@@ -24,14 +24,14 @@ namespace SqlServerStandIn
                 return "\u0001" + (literals.Count - 1) + "\u0002";
             });
 
-            s = Regex.Replace(s, @"\[dbo\]\.", "", Ic);
-            s = Regex.Replace(s, @"\bINT\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)\s+NOT\s+NULL\s+PRIMARY\s+KEY", "INTEGER PRIMARY KEY AUTOINCREMENT", Ic);
+            s = Regex.Replace(s, @"\[dbo\]\.", "", IgnoreCase);
+            s = Regex.Replace(s, @"\bINT\s+IDENTITY\s*\(\s*\d+\s*,\s*\d+\s*\)\s+NOT\s+NULL\s+PRIMARY\s+KEY", "INTEGER PRIMARY KEY AUTOINCREMENT", IgnoreCase);
             // SQL Server compares text without regard to case; so do the columns made here.
-            if (Regex.IsMatch(s, @"\bCREATE\s+TABLE\b", Ic)) s = Regex.Replace(s, @"\bNVARCHAR\s*\(\s*\w+\s*\)", "$0 COLLATE NOCASE", Ic);
-            s = Regex.Replace(s, @"\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", Ic);
+            if (Regex.IsMatch(s, @"\bCREATE\s+TABLE\b", IgnoreCase)) s = Regex.Replace(s, @"\bNVARCHAR\s*\(\s*\w+\s*\)", "$0 COLLATE NOCASE", IgnoreCase);
+            s = Regex.Replace(s, @"\bSCOPE_IDENTITY\s*\(\s*\)", "last_insert_rowid()", IgnoreCase);
 
             // CONVERT(Type, x) -> CAST(x AS affinity)
-            for (Match m = Convert.Match(s); m.Success; m = Convert.Match(s))
+            for (Match m = ConvertCall.Match(s); m.Success; m = ConvertCall.Match(s))
             {
                 int start = m.Index + m.Length, end = ScopeEnd(s, start);
                 s = s.Substring(0, m.Index) + "CAST(" + s.Substring(start, end - start) + " AS " + Affinity(m.Groups[1].Value) + ")" + s.Substring(end + 1);
@@ -44,7 +44,7 @@ namespace SqlServerStandIn
                 s = s.Substring(0, m.Index) + s.Substring(start, end - start).TrimEnd() + " LIMIT " + count + s.Substring(end);
             }
             // An INSERT and the SELECT of the new identity come with no separator between them.
-            s = Regex.Replace(s, @"^(\s*INSERT\b.*?\bVALUES\s*\((?:[^()]|\([^()]*\))*\))\s*(?=SELECT\b)", "$1;\n", Ic | RegexOptions.Singleline);
+            s = Regex.Replace(s, @"^(\s*INSERT\b.*?\bVALUES\s*\((?:[^()]|\([^()]*\))*\))\s*(?=SELECT\b)", "$1;\n", IgnoreCase | RegexOptions.Singleline);
 
             return Placeholder.Replace(s, m => literals[int.Parse(m.Groups[1].Value)]);
         }
@@ -64,8 +64,8 @@ namespace SqlServerStandIn
 
         private static string Affinity(string type)
         {
-            if (Regex.IsMatch(type, "^(Int|BigInt|SmallInt|TinyInt|Bit)$", Ic)) return "INTEGER";
-            return Regex.IsMatch(type, "Char|Text", Ic) ? "TEXT" : "REAL";
+            if (Regex.IsMatch(type, "^(Int|BigInt|SmallInt|TinyInt|Bit)$", IgnoreCase)) return "INTEGER";
+            return Regex.IsMatch(type, "Char|Text", IgnoreCase) ? "TEXT" : "REAL";
         }
     }
 }
