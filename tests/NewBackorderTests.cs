@@ -91,18 +91,18 @@ namespace DorroNia.Tests
 
             // A quantity edit reprices the line and its outstanding quantity; a discount above the
             // user's maximum (10%) is cut to it; the line total after discount keeps its VAT.
-            int Kettle = RowOf("ITEM1");
-            InventoryBackOrderLine K = (InventoryBackOrderLine)Lines.GetRow(Kettle);
+            int KettleRow = RowOf("ITEM1");
+            InventoryBackOrderLine Kettle = (InventoryBackOrderLine)Lines.GetRow(KettleRow);
             // Each value is typed after a click on its cell, which opens the cell's editor.
-            ClickCell(Lines, Kettle, Get<GridColumn>(BO, "colQuantity"), MouseButtons.Left);
+            ClickCell(Lines, KettleRow, Get<GridColumn>(BO, "colQuantity"), MouseButtons.Left);
             Type("12\t");
-            Assert.Equal((1380d, 12), (K.Total.Value, K.OutstandingQty.Value));
-            ClickCell(Lines, Kettle, Get<GridColumn>(BO, "colDiscount"), MouseButtons.Left);
+            Assert.Equal((1380d, 12), (Kettle.Total.Value, Kettle.OutstandingQty.Value));
+            ClickCell(Lines, KettleRow, Get<GridColumn>(BO, "colDiscount"), MouseButtons.Left);
             Type("50\t");
-            Assert.Equal((10d, 1242d), (K.Discount.Value, K.DiscountedTotal.Value));
-            ClickCell(Lines, Kettle, Get<GridColumn>(BO, "colUnitPrice"), MouseButtons.Left);
+            Assert.Equal((10d, 1242d), (Kettle.Discount.Value, Kettle.DiscountedTotal.Value));
+            ClickCell(Lines, KettleRow, Get<GridColumn>(BO, "colUnitPrice"), MouseButtons.Left);
             Type("230\t");
-            Assert.Equal(2484, K.DiscountedTotal.Value, 6);
+            Assert.Equal(2484, Kettle.DiscountedTotal.Value, 6);
             Assert.Equal((2700d, 240d, 354d, 2814d), Totals);
 
             Lines.PressButton(RowOf("ITEM2"), Get<GridColumn>(BO, "colDelete"));
@@ -121,9 +121,9 @@ namespace DorroNia.Tests
                 Assert.Equal(3, FDC.InventoryBackOrderLines.Count(x => x.BONumber == "BO1000"));
                 Assert.True(FDC.PoolNumbers.Single(x => x.Number == "BO1000").Used);
             }
-            string[] Sms = Outbox("SmsOutbox");
-            Assert.Equal(Sent + 1, Sms.Length);
-            string Text = File.ReadAllText(Sms.OrderBy(File.GetLastWriteTimeUtc).Last());
+            string[] SmsFiles = Outbox("SmsOutbox");
+            Assert.Equal(Sent + 1, SmsFiles.Length);
+            string Text = File.ReadAllText(SmsFiles.OrderBy(File.GetLastWriteTimeUtc).Last());
             Assert.Contains("27825551234", Text);
             Assert.Contains("BO1000", Text);
             Assert.Contains("Item: 1: Kettle", Text);
