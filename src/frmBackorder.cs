@@ -436,7 +436,7 @@ namespace DorroNia
             // Without the PurchaseOrderNew right Place Order is hidden whatever the order's state.
             if (PubClass.PurchaseOrderNew != true) btnPlaceOrder.Visible = false;
 
-            btnTask.Visible = IsNewBO == true ? false : true; ;
+            btnTask.Visible = IsNewBO == true ? false : true;
         }
         private bool CheckAllowInvoice()
         {
