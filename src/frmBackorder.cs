@@ -916,7 +916,7 @@ namespace DorroNia
                 // Wholesale prices are treated as VAT-exclusive and retail prices as
                 // VAT-inclusive. Retail example: unit 115, qty 2, tax 15%, discount 10%. The gross
                 // is 230, the exclusive amount 200, 180 after discount, so DiscountedTotal is 207.
-                double LineTotal = Convert.ToDouble(r.UnitPrice) * Convert.ToDouble(r.RequiredQty);
+                double Total = Convert.ToDouble(r.UnitPrice) * Convert.ToDouble(r.RequiredQty);
                 double TaxPercentage = Convert.ToDouble(InventoryDLLINQ.GetItemTAXPercentage(r.PartNumber, TaxTypeList));
                 double DiscountPer = Convert.ToDouble(r.Discount);
 
@@ -925,14 +925,14 @@ namespace DorroNia
                 if (BOH.IsWholesale == true)
                 {
                     //Exclusive
-                    ExclusiveTotal = LineTotal;
+                    ExclusiveTotal = Total;
                     DiscountedTotal = ExclusiveTotal - (ExclusiveTotal * DiscountPer / 100);
 
                 }
                 else
                 {
                     //Inclusive
-                    ExclusiveTotal = TaxPercentage > 0 ? (LineTotal / ((TaxPercentage / 100) + 1)) : LineTotal;
+                    ExclusiveTotal = TaxPercentage > 0 ? (Total / ((TaxPercentage / 100) + 1)) : Total;
                     DiscountedTotal = TaxPercentage > 0 ? ((ExclusiveTotal - (ExclusiveTotal * DiscountPer / 100)) * ((TaxPercentage / 100) + 1)) : (ExclusiveTotal - (ExclusiveTotal * DiscountPer / 100));
                 }
                 r.DiscountedTotal = Math.Round(DiscountedTotal, 2);
